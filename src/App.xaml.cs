@@ -7,6 +7,15 @@ namespace RalleRia
     /// </summary>
     public partial class App : Application
     {
+        /// <summary>
+        /// メイン画面を開く。起動引数の一つ目はプロジェクトファイル。
+        /// </summary>
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+            new MainWindow(e.Args.Length > 0 ? e.Args[0] : "").Show();
+        }
+
         #region フォントサイズ (DynamicResource FontType_xx)
         public double FontType_25 { get { return (double)Resources["FontType_25"]; } set { Resources["FontType_25"] = value; } }
         public double FontType_20 { get { return (double)Resources["FontType_20"]; } set { Resources["FontType_20"] = value; } }

@@ -732,7 +732,7 @@ namespace RalleRia {
             // Old multi entries hide the ON/OFF text column.
             if (ttag.Substring(0, 2) == "20")
             {
-                multi_Select.txt_onoff.Visibility = Visibility.Collapsed;
+                ((GridView)tview.View).Columns[1].Width = 0;
             }
 
             tview.DataContext = viewItems_multi_selected_lst_tip;

@@ -58,7 +58,7 @@ namespace RalleRia
             path.AddBezier(x + r, y + height, x + r - f, y + height, x, y + height - r + f, x, y + height - r);//左下の角を作る
             path.CloseFigure();//図形描画終了
             //枠線をGrayで描く
-            Graphics.DrawPath(new Pen(Color.Gray), path);
+            Graphics.DrawPath(new System.Drawing.Pen(Color.Gray), path);
 
             //塗りつぶし用の少し小さいやつ
             x = x + 1;

@@ -22,11 +22,11 @@ namespace RalleRia
         private SerialPort m_Comm;  //シリアルポートの通信コンポーネント
         private int m_nErrNo;       //エラー時に-1を代入
         private string m_strErrData = "";  //送受信で受け取ったデータ用
-        private MainWindow m_pParent;//親のポインタ
+        private object m_pParent;//親のポインタ
         private string m_strErrTmpData = "";
 
         //親の通信クラスへ設定
-        public MainWindow frmMain
+        public object frmMain
         {
             set { m_pParent = value; }
             get { return m_pParent; }

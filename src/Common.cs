@@ -31,7 +31,7 @@ namespace RalleRia
 		/// <summary>OUT最大数</summary>
 		public static int OUT_NUM = 16;
 		/// <summary>IN最大数</summary>
-		public static int IN_NUM = 256;
+		public static int IN_NUM = 16;
 		/// <summary>VarIN最大数</summary>
 		public static int VarIN_NUM = 32;
 		/// <summary>VarOUT最大数</summary>
@@ -70,7 +70,7 @@ namespace RalleRia
 		public static int STRING_NAME_NUM = 32;
 
 		/// <summary>ETHER最大数</summary>
-		public static int ETHER_NUM = 256;
+		public static int ETHER_NUM = 64;
 		/// <summary>
 		/// CommunicationData最大数
 		/// </summary>

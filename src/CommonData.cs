@@ -229,6 +229,15 @@ namespace RalleRia
 
 
         /// <summary>
+        /// 検索結果の強調表示 (ProgramData.ON1/ON2/OFF1/OFF2 などに入れる)
+        /// </summary>
+        public enum ShortCutKeySetting
+        {
+            Disply_OFF = 0,
+            Disply_ON = 1
+        }
+
+        /// <summary>
         /// 定義テーブル　グール（式）
         /// </summary>
         [Serializable]
@@ -1394,13 +1403,13 @@ namespace RalleRia
             /// no notification.
             /// </summary>
             public SignalItem _signalItem = new SignalItem();
-            public System.Collections.Generic.IEnumerable<CTreeViewDataClass> _Multi_tree_childoren;
+            public System.Collections.Generic.List<CTreeViewDataClass> _Multi_tree_childoren;
 
             /// <summary>
             /// Replacing the sequence raises a notification. Changes inside it reach the view only
             /// if the sequence raises collection notifications itself.
             /// </summary>
-            public System.Collections.Generic.IEnumerable<CTreeViewDataClass> Multi_tree_childoren
+            public System.Collections.Generic.List<CTreeViewDataClass> Multi_tree_childoren
             {
                 get
                 {

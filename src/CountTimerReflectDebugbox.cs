@@ -1,4 +1,4 @@
-using InputBoxEx;
+using TransferData = RalleRia.InputBoxEx.TransferData;
 using System;
 using System.Windows.Forms;
 

@@ -1258,12 +1258,12 @@ namespace RalleRia
             // 書き込み処理
             for (int i = 0; i < Common.OLDMULTI_NUM; i++)
             {
-                FrmMain.CheckToCommand_0RH_Reverse(i);
+                MainWindow.CheckToCommand_0RH_Reverse(i);
             }
 
             for (int i = 0; i < Common.NEWMULTI_NUM; i++)
             {
-                FrmMain.CheckToCommand_0Rl_Reverse(i);
+                MainWindow.CheckToCommand_0Rl_Reverse(i);
             }
 
             int id2 = 0;
@@ -2194,7 +2194,7 @@ namespace RalleRia
         private void Window_Closed(object sender, EventArgs e)
         {
             // Clearing this reference lets the main window open a new dialog next time.
-            FrmMain.SearchWin = null;
+            FrmMain.formSearch = null;
         }
     }
 

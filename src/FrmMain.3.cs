@@ -1,4 +1,3 @@
-using WUtility;
 using System;
 using System.Collections;
 using System.Drawing;

@@ -1,6 +1,5 @@
 using Microsoft.Win32;
-using RalleRia.Common;
-using RalleRia.SubWindow;
+using static RalleRia.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -117,7 +116,7 @@ namespace RalleRia
             double fontsize;
 
             fontsize = chenge_char_amount / 100.0;
-            Common.Common.FontSize_amount = fontsize;
+            Common.FontSize_amount = fontsize;
 
             app.FontType_25 = 25 * fontsize;
             app.FontType_20 = 20 * fontsize;
@@ -202,7 +201,7 @@ namespace RalleRia
 
             // usbAble tracks whether this window holds an open device handle. FineUSB_Pro closes
             // it only when usbAble is set.
-            if (!Common.Common.ctrlUsbDevice.Ready_USB(Handle))
+            if (!Common.ctrlUsbDevice.Ready_USB(Handle))
             {
                 usbAble = false;
                 ret = false;
@@ -223,7 +222,7 @@ namespace RalleRia
         {
             if (usbAble)
             {
-                Common.Common.ctrlUsbDevice.CloseDeviceHandle();
+                Common.ctrlUsbDevice.CloseDeviceHandle();
                 usbAble = false;
             }
         }
@@ -304,9 +303,9 @@ namespace RalleRia
                 // lambda, so it is checked again after Invoke returns.
                 Application.Current.Dispatcher.Invoke((Action)(() => {
                 // 「書込み」を選択するダイアログを表示
-                Common.Common._class.WinComu_btn1_Text = this.FindResource("Write").ToString();
+                Common._class.WinComu_btn1_Text = this.FindResource("Write").ToString();
 
-                    WinComu_Select win_comu_select = new WinComu_Select(Common.Common._class);
+                    WinComu_Select win_comu_select = new WinComu_Select(Common._class);
 
                     win_comu_select.Resources = this.Resources;
 
@@ -352,17 +351,17 @@ namespace RalleRia
                 All_Collor_Reset();
 
                 // チェックボックスがオンだった場合に書込んだバージョンを確認する
-                if (Common.Common._class.WinComu_cbox2_Check)
+                if (Common._class.WinComu_cbox2_Check)
                 {
                     // A time area needs version 360 or higher on types 2, 4 to 10, and is not
                     // supported on other types. Clearing WinComu_cbox2_Check here makes the
                     // time-area write below skip. The write still goes on.
-                    if (Common.Common.g_ControllerType == 2 || Common.Common.g_ControllerType == 4 ||
-                        Common.Common.g_ControllerType == 7 || Common.Common.g_ControllerType == 5 ||
-                        Common.Common.g_ControllerType == 6 || Common.Common.g_ControllerType == 8 ||
-                        Common.Common.g_ControllerType == 9 || Common.Common.g_ControllerType == 10)
+                    if (Common.g_ControllerType == 2 || Common.g_ControllerType == 4 ||
+                        Common.g_ControllerType == 7 || Common.g_ControllerType == 5 ||
+                        Common.g_ControllerType == 6 || Common.g_ControllerType == 8 ||
+                        Common.g_ControllerType == 9 || Common.g_ControllerType == 10)
                     {
-                        if (Common.Common.g_Version < 360)
+                        if (Common.g_Version < 360)
                         {
 
                             Application.Current.Dispatcher.Invoke((Action)(() => {
@@ -378,7 +377,7 @@ namespace RalleRia
                                         this.FindResource("SiOt1").ToString() + " : " + this.FindResource("Ver3.10Upper").ToString() + "\n" +
                                         this.FindResource("SiOt3").ToString() + " : " + this.FindResource("Ver3.10Upper").ToString());
                             }));
-                            Common.Common._class.WinComu_cbox2_Check = false;
+                            Common._class.WinComu_cbox2_Check = false;
 
                         }
 
@@ -397,7 +396,7 @@ namespace RalleRia
                                     this.FindResource("SiOt1").ToString() + " : " + this.FindResource("Ver3.10Upper").ToString() + "\n" +
                                     this.FindResource("SiOt3").ToString() + " : " + this.FindResource("Ver3.10Upper").ToString());
                         }));
-                        Common.Common._class.WinComu_cbox2_Check = false;
+                        Common._class.WinComu_cbox2_Check = false;
                     }
                 }
 
@@ -415,7 +414,7 @@ namespace RalleRia
 
                 // A running D_COMMAND_TYPE1 unit is never stopped from here. The write is refused
                 // and the user is warned instead.
-                if (run_ready && Common.Common.D_COMMAND_TYPE1.Contains(Common.Common.g_ControllerTypeABC))
+                if (run_ready && Common.D_COMMAND_TYPE1.Contains(Common.g_ControllerTypeABC))
                 {
                     Application.Current.Dispatcher.Invoke(() => {
                         this.MassageBox_Ex_Window((int)eMessageButton.OK, (int)eMessageLv.Warning, this.FindResource("03006").ToString());
@@ -424,7 +423,7 @@ namespace RalleRia
                     return;
 
                 }
-                else if (run_ready && !Common.Common.D_COMMAND_TYPE1.Contains(Common.Common.g_ControllerTypeABC))
+                else if (run_ready && !Common.D_COMMAND_TYPE1.Contains(Common.g_ControllerTypeABC))
                 {
 
                     bool run_stop = true;
@@ -475,7 +474,7 @@ namespace RalleRia
                 }
 
                 // 安全モードが「する」か？
-                if (Common.Common.g_SafetyMode && !DataInCheck())
+                if (Common.g_SafetyMode && !DataInCheck())
                 {
                     // 安全モードがする
                     if (safety_FLAG)
@@ -568,10 +567,10 @@ namespace RalleRia
                 // Older units: types 2 and 3, and type 4 below version 370. Only these receive
                 // just D_IO_NUM_DEFAULT program entries. When extra entries were added (addFLAG),
                 // the user is warned and the extra boxes are deleted before writing.
-                if (Common.Common.g_ControllerType != 7 && Common.Common.g_ControllerType != 8 &&
-                    Common.Common.g_ControllerType != 5 && Common.Common.g_ControllerType != 6 &&
-                    Common.Common.g_ControllerType != 9 && Common.Common.g_ControllerType != 10 &&
-                   (Common.Common.g_ControllerType != 4 || Common.Common.g_Version < 370))
+                if (Common.g_ControllerType != 7 && Common.g_ControllerType != 8 &&
+                    Common.g_ControllerType != 5 && Common.g_ControllerType != 6 &&
+                    Common.g_ControllerType != 9 && Common.g_ControllerType != 10 &&
+                   (Common.g_ControllerType != 4 || Common.g_Version < 370))
                 {
                     if (m_CommonData.addFLAG)
                     {
@@ -608,16 +607,16 @@ namespace RalleRia
                 for (int i = 0; i < Convert.ToInt32(m_CommonData.programData_FLAG.Length) + Convert.ToInt32(m_CommonData.programData_OUT.Length); i++)
                 {
                     // SiOｔｏｒｙｕの場合END用エリアを分ける
-                    if ((Common.Common.D_COMMAND_TYPE1.Contains(Common.Common.g_ControllerTypeABC)) &&
-                        (i == Common.Common.D_IO_NUM_U300))
+                    if ((Common.D_COMMAND_TYPE1.Contains(Common.g_ControllerTypeABC)) &&
+                        (i == Common.D_IO_NUM_U300))
                     {
                         break;
                     }
-                    else if ((Common.Common.g_ControllerType != 7 && Common.Common.g_ControllerType != 8 &&
-                              Common.Common.g_ControllerType != 5 && Common.Common.g_ControllerType != 6 &&
-                              Common.Common.g_ControllerType != 9 && Common.Common.g_ControllerType != 10 &&
-                             (Common.Common.g_ControllerType != 4 || Common.Common.g_Version < 370)) &&
-                             (i >= Common.Common.D_IO_NUM_DEFAULT))
+                    else if ((Common.g_ControllerType != 7 && Common.g_ControllerType != 8 &&
+                              Common.g_ControllerType != 5 && Common.g_ControllerType != 6 &&
+                              Common.g_ControllerType != 9 && Common.g_ControllerType != 10 &&
+                             (Common.g_ControllerType != 4 || Common.g_Version < 370)) &&
+                             (i >= Common.D_IO_NUM_DEFAULT))
                     {
                         break;
                     }
@@ -633,7 +632,7 @@ namespace RalleRia
 
                     // D_COMMAND_TYPE1 units need each entry converted by CommandHenkan before it
                     // is sent.
-                    if (Common.Common.D_COMMAND_TYPE1.Contains(Common.Common.g_ControllerTypeABC))
+                    if (Common.D_COMMAND_TYPE1.Contains(Common.g_ControllerTypeABC))
                     {
                         CommandHenkan(programData_wrk);
 
@@ -647,7 +646,7 @@ namespace RalleRia
                 m_CommonData.Progress = 10;
 
                 // 設定ファイル出力チェックボックスがチェックのときにのみ書き込みを行う
-                if (Common.Common._class.WinComu_cbox1_Check)
+                if (Common._class.WinComu_cbox1_Check)
                 {
                     if (!this.WriteData(programData_All))
                     {
@@ -664,11 +663,11 @@ namespace RalleRia
                 m_CommonData.Progress = 20;
 
                 // 成立時刻設定エリアチェックボックス
-                if (Common.Common._class.WinComu_cbox2_Check)
+                if (Common._class.WinComu_cbox2_Check)
                 {
                     // Repeats the type and version rule from the earlier check, so WriteMemo only
                     // runs where the time area is supported.
-                    switch (Common.Common.g_ControllerType)
+                    switch (Common.g_ControllerType)
                     {
                         case 2:
                         case 4:
@@ -678,7 +677,7 @@ namespace RalleRia
                         case 8:
                         case 9:
                         case 10:
-                            if (Common.Common.g_Version >= 360)
+                            if (Common.g_Version >= 360)
                             {
                                 if (!this.WriteMemo())
                                 {
@@ -701,7 +700,7 @@ namespace RalleRia
                 m_CommonData.Progress = 30;
 
                 // パラメータ設定エリアチェックボックスがチェックかチェックでないか
-                if (Common.Common._class.WinComu_cbox3_Check)
+                if (Common._class.WinComu_cbox3_Check)
                 {
                     // パラメータ書込み処理
                     if (!this.WriteParameter())
@@ -719,52 +718,52 @@ namespace RalleRia
 
 
                 // SIOｔｏｒｙｕでない場合
-                if (Common.Common._class.WinComu_cbox4_Check)
+                if (Common._class.WinComu_cbox4_Check)
                 {
-                    if (!Common.Common.D_COMMAND_TYPE1.Contains(Common.Common.g_ControllerTypeABC))
+                    if (!Common.D_COMMAND_TYPE1.Contains(Common.g_ControllerTypeABC))
                     {
                         string wrktext = "";
                         bool writeRet;
 
-                        for (int i = 0; i < Common.Common.g_0RH_List.Length; i++)
+                        for (int i = 0; i < Common.g_0RH_List.Length; i++)
                         {
                             // 0RHコマンドデータの出力用テキスト
                             wrktext = CheckToCommand_0RH(i);
                             // Pads the text on the right with '0' up to the length of
                             // D_OLDBIT_Default. Example: 5 characters against a 8-character
                             // default gets "000" appended. A longer text is left as is.
-                            for (int j = wrktext.Length; j < Common.Common.D_OLDBIT_Default.Length; j++)
+                            for (int j = wrktext.Length; j < Common.D_OLDBIT_Default.Length; j++)
                             {
                                 wrktext += "0";
                             }
 
-                            Common.Common.g_0RH_List[i] = wrktext;
+                            Common.g_0RH_List[i] = wrktext;
                         }
 
-                        for (int i = 0; i < Common.Common.g_0Rl_List.Length; i++)
+                        for (int i = 0; i < Common.g_0Rl_List.Length; i++)
                         {
                             // 0Rlコマンドデータの出力用テキスト
                             wrktext = CheckToCommand_0Rl(i);
                             // Same right padding, measured against D_BIT_Default.
-                            for (int j = wrktext.Length; j < Common.Common.D_BIT_Default.Length; j++)
+                            for (int j = wrktext.Length; j < Common.D_BIT_Default.Length; j++)
                             {
                                 wrktext += "0";
                             }
 
-                            Common.Common.g_0Rl_List[i] = wrktext;
+                            Common.g_0Rl_List[i] = wrktext;
                         }
 
-                        for (int i = 0; i < Common.Common.g_0Re_List.Length; i++)
+                        for (int i = 0; i < Common.g_0Re_List.Length; i++)
                         {
                             // 0Reコマンドデータの出力用テキスト
-                            Common.Common.g_0Re_List[i] = CheckToCommand_0Re(i);
+                            Common.g_0Re_List[i] = CheckToCommand_0Re(i);
                         }
 
                         // 拡張リレーの書込み
-                        if (Common.Common.g_ControllerType == 7 || Common.Common.g_ControllerType == 8 ||
-                            Common.Common.g_ControllerType == 5 || Common.Common.g_ControllerType == 6 ||
-                            Common.Common.g_ControllerType == 9 || Common.Common.g_ControllerType == 10 ||
-                           (Common.Common.g_ControllerType == 4 && Common.Common.g_Version >= 370))
+                        if (Common.g_ControllerType == 7 || Common.g_ControllerType == 8 ||
+                            Common.g_ControllerType == 5 || Common.g_ControllerType == 6 ||
+                            Common.g_ControllerType == 9 || Common.g_ControllerType == 10 ||
+                           (Common.g_ControllerType == 4 && Common.g_Version >= 370))
                         {
                             writeRet = WriteData_0WH_N3();
                         }
@@ -786,10 +785,10 @@ namespace RalleRia
                         }
 
                         // 拡張レジスタの書込み
-                        if ((Common.Common.g_ControllerType == 5 || Common.Common.g_ControllerType == 6 ||
-                             Common.Common.g_ControllerType == 9 || Common.Common.g_ControllerType == 10 ||
-                             Common.Common.g_ControllerType == 4 || Common.Common.g_ControllerType == 8 ||
-                             Common.Common.g_ControllerType == 7) && Common.Common.g_Version >= 370)
+                        if ((Common.g_ControllerType == 5 || Common.g_ControllerType == 6 ||
+                             Common.g_ControllerType == 9 || Common.g_ControllerType == 10 ||
+                             Common.g_ControllerType == 4 || Common.g_ControllerType == 8 ||
+                             Common.g_ControllerType == 7) && Common.g_Version >= 370)
                         {
                             if (!WriteData_0Wle())
                             {
@@ -877,9 +876,9 @@ namespace RalleRia
                     // when the written IP_AutoManual differs from DHCP_PWOFF. It is skipped when
                     // IP_AutoManual is 0 and DHCP_PWOFF is not 1. That return still passes through
                     // finally with bRet true.
-                    if (Common.Common._class.WinComu_cbox3_Check && (Common.Common.g_ControllerType == 4 ||
-                                                                    Common.Common.g_ControllerType == 5 ||
-                                                                    Common.Common.g_ControllerType == 6) &&
+                    if (Common._class.WinComu_cbox3_Check && (Common.g_ControllerType == 4 ||
+                                                                    Common.g_ControllerType == 5 ||
+                                                                    Common.g_ControllerType == 6) &&
                                                                     m_CommonData.paramateData.IP_AutoManual != DHCP_PWOFF)
                     {
                         // DHCP機能を使用する設定で、電源投入時のDHCPモード切替設定が異なる設定の場合はメッセージを表示
@@ -985,16 +984,16 @@ namespace RalleRia
 
             // Serialises access to g_Comm with any other caller of the same lock while the timeout
             // is set and the version is queried.
-            lock (Common.Common.g_Comm)
+            lock (Common.g_Comm)
             {
-                Common.Common.g_Comm.Timeout = Common.Common.D_USB_TIME_OUT;
+                Common.g_Comm.Timeout = Common.D_USB_TIME_OUT;
 
                 // Cleared before the version query, so the type of an earlier unit is only kept if
                 // the query sets it again.
-                Common.Common.g_ControllerType = 0;
+                Common.g_ControllerType = 0;
 
                 // カレントのポートをオープンし、読込み処理を呼出す
-                if (!Common.Common.ctrlUsbDevice.Read_0RV())
+                if (!Common.ctrlUsbDevice.Read_0RV())
                 {
                     ret = false;
                     return ret;
@@ -1027,14 +1026,14 @@ namespace RalleRia
            
             // Only types 2, 7, 9 and 10 are sent these three fixed 0WU default telegrams. All
             // other types skip them and count as ready.
-            if ((Common.Common.g_ControllerType == 2) || 
-                (Common.Common.g_ControllerType == 7) ||
-                (Common.Common.g_ControllerType == 9) ||
-                (Common.Common.g_ControllerType == 10))
+            if ((Common.g_ControllerType == 2) || 
+                (Common.g_ControllerType == 7) ||
+                (Common.g_ControllerType == 9) ||
+                (Common.g_ControllerType == 10))
             {
                 // The three sends stop at the first failure, and the failure text is shown.
                 // Reaching the end means all three succeeded.
-                if (!Common.Common.ctrlUsbDevice.StartSend_USB(sendText, Common.Common.D_SEND_LENGTH, out send_message))
+                if (!Common.ctrlUsbDevice.StartSend_USB(sendText, Common.D_SEND_LENGTH, out send_message))
                 {
                     this.Err_Message_Disp(send_message);
                     return false;
@@ -1042,7 +1041,7 @@ namespace RalleRia
 
                 ret0 = true;
 
-                if (!Common.Common.ctrlUsbDevice.StartSend_USB(sendText1, Common.Common.D_SEND_LENGTH, out send_message))
+                if (!Common.ctrlUsbDevice.StartSend_USB(sendText1, Common.D_SEND_LENGTH, out send_message))
                 {
                     this.Err_Message_Disp(send_message);
                     return false;
@@ -1050,7 +1049,7 @@ namespace RalleRia
 
                 ret1 = true;
 
-                if (!Common.Common.ctrlUsbDevice.StartSend_USB(sendText2, Common.Common.D_SEND_LENGTH, out send_message))
+                if (!Common.ctrlUsbDevice.StartSend_USB(sendText2, Common.D_SEND_LENGTH, out send_message))
                 {
                     this.Err_Message_Disp(send_message);
                     return false;
@@ -1121,16 +1120,16 @@ namespace RalleRia
             }
 
             // 設定値が無いデータ表示
-            if (Common.Common.Message_NotSetting)
+            if (Common.Message_NotSetting)
             {
                 message = this.FindResource("NoSet").ToString() + Environment.NewLine + Environment.NewLine;
 
                 // Unused slots in g_NotSettingList are null and are skipped.
-                for (int i = 0; i < Common.Common.g_NotSettingList.Length; i++)
+                for (int i = 0; i < Common.g_NotSettingList.Length; i++)
                 {
-                    if (Common.Common.g_NotSettingList[i] != null)
+                    if (Common.g_NotSettingList[i] != null)
                     {
-                        message += Common.Common.g_NotSettingList[i] + Environment.NewLine;
+                        message += Common.g_NotSettingList[i] + Environment.NewLine;
                     }
                 }
 
@@ -1142,31 +1141,31 @@ namespace RalleRia
                 // The list and the message flags are cleared after being shown, so the next check
                 // starts empty and shows no old messages.
                 message = "";
-                Array.Clear(Common.Common.g_NotSettingList, 0, Common.Common.g_NotSettingList.Length);
-                Common.Common.Message_NotSetting = false;
+                Array.Clear(Common.g_NotSettingList, 0, Common.g_NotSettingList.Length);
+                Common.Message_NotSetting = false;
             }
 
 
             // ブザー鳴動時間指定が０のデータ表示
-            if (Common.Common.Message_dis_time)
+            if (Common.Message_dis_time)
             {
                 Application.Current.Dispatcher.Invoke((Action)(() => {
                     this.MassageBox_Ex_Window((int)eMessageButton.OK, (int)eMessageLv.Error, this.FindResource("03062").ToString());
                 }));
 
-                Common.Common.Message_dis_time = false;
+                Common.Message_dis_time = false;
             }
 
 
 
             // CT計測確定カウントの制限外の場合、
-            if (Common.Common.Message_dis_count)
+            if (Common.Message_dis_count)
             {
                 Application.Current.Dispatcher.Invoke((Action)(() => {
                     this.MassageBox_Ex_Window((int)eMessageButton.OK, (int)eMessageLv.Error, this.FindResource("03063").ToString());
                 }));
 
-                Common.Common.Message_dis_count = false;
+                Common.Message_dis_count = false;
             }
 
 

@@ -761,7 +761,7 @@ namespace RalleRia
                             for (int i = 0; i < arrItem2.Count; i++)
                             {
                                 Common.CommentData tmp = new Common.CommentData();
-                                string[] data = arrItem2[i].ToString().Split(',');
+                                string[] data = arrItem2[i].ToString().Split(new[] { ',' }, 2);
 
                                 if (2 <= data.Count())
                                 {
@@ -779,7 +779,7 @@ namespace RalleRia
                             for (int i = 0; i < arrItem3.Count; i++)
                             {
                                 Common.CommentData tmp = new Common.CommentData();
-                                string[] data = arrItem3[i].ToString().Split(',');
+                                string[] data = arrItem3[i].ToString().Split(new[] { ',' }, 2);
 
                                 if (2 <= data.Count())
                                 {
@@ -808,7 +808,7 @@ namespace RalleRia
                                 for (int i = 0; i < arrItem4.Count; i++)
                                 {
                                     Common.CommentData tmp = new Common.CommentData();
-                                    string[] data = arrItem4[i].ToString().Split(',');
+                                    string[] data = arrItem4[i].ToString().Split(new[] { ',' }, 2);
 
                                     if (2 <= data.Count())
                                     {
@@ -829,7 +829,7 @@ namespace RalleRia
                                 for (int i = 0; i < arrItem4.Count; i++)
                                 {
                                     Common.CommentData tmp = new Common.CommentData();
-                                    string[] data = arrItem4[i].ToString().Split(',');
+                                    string[] data = arrItem4[i].ToString().Split(new[] { ',' }, 2);
 
                                     if (2 <= data.Count())
                                     {
@@ -848,7 +848,7 @@ namespace RalleRia
                             for (int i = 0; i < arrItem5.Count; i++)
                             {
                                 Common.CommentData tmp = new Common.CommentData();
-                                string[] data = arrItem5[i].ToString().Split(',');
+                                string[] data = arrItem5[i].ToString().Split(new[] { ',' }, 2);
 
                                 if (2 <= data.Count())
                                 {
@@ -866,7 +866,7 @@ namespace RalleRia
                             for (int i = 0; i < arrItem6.Count; i++)
                             {
                                 Common.CommentData tmp = new Common.CommentData();
-                                string[] data = arrItem6[i].ToString().Split(',');
+                                string[] data = arrItem6[i].ToString().Split(new[] { ',' }, 2);
 
                                 if (2 <= data.Count())
                                 {

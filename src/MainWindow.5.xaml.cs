@@ -1,4 +1,3 @@
-using Ctl_SiO_Controls;
 using Microsoft.Win32;
 using System;
 using System.IO.Ports;

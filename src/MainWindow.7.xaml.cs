@@ -20,7 +20,6 @@ namespace RalleRia
 
     public partial class MainWindow : Window
     {
-        public static CommonData m_CommonData;
 
         #region undo,redo変数
 

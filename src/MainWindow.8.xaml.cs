@@ -4,20 +4,14 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
-using Excel = Microsoft.Office.Interop.Excel;
-using MahApps.Metro.Controls.Dialogs;
 using System.Windows.Threading;
 using RalleRia.UserControls;
 using System.Windows.Interop;
-using ProcMD5;
-using RalleRia.Dialog;
-using GuiLabs.Undo;
 using System.Windows.Xps;
 using System.Windows.Xps.Packaging;
 using System.Printing;
 using System.Windows.Media.Animation;
 using System.Windows.Automation;
-using Ecode;
 
 
 namespace RalleRia

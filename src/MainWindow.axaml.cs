@@ -776,6 +776,15 @@ namespace RalleRia
         private void FLAGVisible(
             int Kind)
         {
+            // Kind 0 shows the extended FLAG rows and old multis; any other value hides them.
+            Application.Current.Dispatcher.Invoke(new Action(() =>
+            {
+                m_CommonData.addFLAG = (Kind == 0);
+                if (Kind == 0)
+                    OnputBoxAdd();
+                else
+                    OnputBoxDelete();
+            }));
         }
 
         /// <summary>

@@ -7,15 +7,12 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using System.Runtime.CompilerServices;
-using Communication;
-using RalleRia.UsrCtrl;
 using System.Collections;
 using System.Windows.Controls.Primitives;
 using static RalleRia.Common;
 using System.Security.Cryptography;
 using System.Linq;
 using System.Globalization;
-using RalleRia.Presentation;
 
 namespace RalleRia
 
@@ -26,7 +23,6 @@ namespace RalleRia
     public partial class MainWindow : Window
     {
 
-        public static CommonData m_CommonData;
 
         #region チェック 時間・入切ルーフ・10進数
 

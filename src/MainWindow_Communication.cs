@@ -6,10 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.IO.Ports;
 using System.Xml.Serialization;
-using System.ServiceProcess;
-using PcmAnalysis;
-using Designer.ucSetFuel;
-using NetworkLib;
 
 namespace RalleRia
 {
@@ -431,6 +427,7 @@ namespace RalleRia
                 }
             }
 
+            bRet = true;
             return bRet;
         }
         /// <summary>
@@ -742,6 +739,7 @@ namespace RalleRia
                 }
             }
 
+            bRet = true;
             return bRet;
         }
 

@@ -29,7 +29,7 @@ namespace RalleRia
 			Pen pen = (Pen)GetTemplateChild("pen");
 			// The Pen part receives the item once, when the template is applied; a later change to
 			// d is not passed on.
-			pen.a = d;
+			pen.ItemNo = d;
 
 			CheckBox outputlump = (CheckBox)GetTemplateChild("Output_Lump");
 			// Each click on the Output_Lump check box records an undo step.

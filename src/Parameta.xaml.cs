@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 
 
 using Microsoft.Win32;
-using CustomFileDialog;
 
 
 
@@ -21,9 +20,6 @@ using System.Xml.Serialization;
 
 
 
-using DrariRen.Flash;
-using DrariRen.Spi;
-using DrariRen.Util;
 
 namespace RalleRia
 {

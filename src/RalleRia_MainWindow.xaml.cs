@@ -6,9 +6,7 @@ using System.Windows.Input;
 using System;
 
 
-using BELTARIX_USB_PRO;
 using SiOXProgrammer;
-using Common;
 
 using System.Windows.Media.Animation;
 
@@ -772,7 +770,7 @@ namespace RalleRia
             if ((257 + nflgNo) <= nCommand && nCommand < 512)
             {
                 int nIdx = (nCommand - 257) + 1;
-                BELTARIX_USB_PRO.SelItem selItem = new BELTARIX_USB_PRO.SelItem();
+                SelItem selItem = new SelItem();
                 selItem.signalitem = m_CommonData.signalFLAG[nIdx];
                 si = selItem.signalitem;
             }
@@ -789,7 +787,7 @@ namespace RalleRia
             if ((257 + nflgNo) <= nCommand && nCommand <= 512)
             {
                 int nIdx = (nCommand - 257) - 1;
-                BELTARIX_USB_PRO.SelItem selItem = new BELTARIX_USB_PRO.SelItem();
+                SelItem selItem = new SelItem();
                 selItem.signalitem = m_CommonData.signalFLAG[nIdx];
                 si = selItem.signalitem;
             }

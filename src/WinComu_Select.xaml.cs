@@ -51,6 +51,79 @@ namespace RalleRia
         }
     }
     /// <summary>
+    /// Holds the four group selections plus the first button's caption. All four flags start
+    /// true, so every group is transferred unless the user clears it.
+    /// </summary>
+    public class Comu_select_class : INotifyPropertyChanged
+    {
+        public string _WinComu_btn1_Text = "";
+
+        public Boolean _WinComu_cbox1_Check = true;
+
+        public Boolean _WinComu_cbox2_Check = true;
+
+        public Boolean _WinComu_cbox3_Check = true;
+
+        public Boolean _WinComu_cbox4_Check = true;
+
+        public bool WinComu_cbox1_Check
+        {
+            get { return _WinComu_cbox1_Check; }
+            set { _WinComu_cbox1_Check = value; OnPropertyChanged("WinComu_cbox1_Check"); }
+        }
+        public bool WinComu_cbox2_Check
+        {
+            get { return _WinComu_cbox2_Check; }
+            set { _WinComu_cbox2_Check = value; OnPropertyChanged("WinComu_cbox2_Check"); }
+        }
+        public bool WinComu_cbox3_Check
+        {
+            get { return _WinComu_cbox3_Check; }
+            set { _WinComu_cbox3_Check = value; OnPropertyChanged("WinComu_cbox3_Check"); }
+        }
+        public bool WinComu_cbox4_Check
+        {
+            get { return _WinComu_cbox4_Check; }
+            set { _WinComu_cbox4_Check = value; OnPropertyChanged("WinComu_cbox4_Check"); }
+        }
+
+        public string WinComu_btn1_Text
+        {
+            get { return _WinComu_btn1_Text; }
+            set { _WinComu_btn1_Text = value; OnPropertyChanged("WinComu_btn1_Text"); }
+        }
+
+        private bool cansel
+        {
+            get;
+            set;
+        }
+
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName]string propertyName = null)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+        private void OnPropertyChanged(string name)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(name));
+            }
+        }
+        private void InvokePropertyChanged(PropertyChangedEventArgs e)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null) handler(this, e);
+        }
+    }
+    /// <summary>
     /// WinComu_Select.xaml の相互作用ロジック
     /// </summary>
     public partial class WinComu_Select : Window
@@ -63,79 +136,6 @@ namespace RalleRia
         public static CollectionViewSource view_comuselect = new CollectionViewSource();
         public static List<Comu_select_class> viewItems_comuselect = new List<Comu_select_class>();
 
-        /// <summary>
-        /// Holds the four group selections plus the first button's caption. All four flags start
-        /// true, so every group is transferred unless the user clears it.
-        /// </summary>
-        public class Comu_select_class : INotifyPropertyChanged
-        {
-            public string _WinComu_btn1_Text = "";
-
-            public Boolean _WinComu_cbox1_Check = true;
-
-            public Boolean _WinComu_cbox2_Check = true;
-
-            public Boolean _WinComu_cbox3_Check = true;
-
-            public Boolean _WinComu_cbox4_Check = true;
-
-            public bool WinComu_cbox1_Check
-            {
-                get { return _WinComu_cbox1_Check; }
-                set { _WinComu_cbox1_Check = value; OnPropertyChanged("WinComu_cbox1_Check"); }
-            }
-            public bool WinComu_cbox2_Check
-            {
-                get { return _WinComu_cbox2_Check; }
-                set { _WinComu_cbox2_Check = value; OnPropertyChanged("WinComu_cbox2_Check"); }
-            }
-            public bool WinComu_cbox3_Check
-            {
-                get { return _WinComu_cbox3_Check; }
-                set { _WinComu_cbox3_Check = value; OnPropertyChanged("WinComu_cbox3_Check"); }
-            }
-            public bool WinComu_cbox4_Check
-            {
-                get { return _WinComu_cbox4_Check; }
-                set { _WinComu_cbox4_Check = value; OnPropertyChanged("WinComu_cbox4_Check"); }
-            }
-
-            public string WinComu_btn1_Text
-            {
-                get { return _WinComu_btn1_Text; }
-                set { _WinComu_btn1_Text = value; OnPropertyChanged("WinComu_btn1_Text"); }
-            }
-
-            private bool cansel
-            {
-                get;
-                set;
-            }
-
-
-            [field: NonSerialized]
-            public event PropertyChangedEventHandler PropertyChanged;
-
-            private void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName]string propertyName = null)
-            {
-                if (PropertyChanged != null)
-                {
-                    PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
-                }
-            }
-            private void OnPropertyChanged(string name)
-            {
-                if (PropertyChanged != null)
-                {
-                    PropertyChanged(this, new PropertyChangedEventArgs(name));
-                }
-            }
-            private void InvokePropertyChanged(PropertyChangedEventArgs e)
-            {
-                PropertyChangedEventHandler handler = PropertyChanged;
-                if (handler != null) handler(this, e);
-            }
-        }
         private bool _Strat;
         private Comu_select_class _takeout = new Comu_select_class();
         public Comu_select_class takeout

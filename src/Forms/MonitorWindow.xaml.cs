@@ -6,15 +6,15 @@ using System.Windows.Input;
 using System.Threading;
 using System.Collections.Generic;
 using System.Linq;
-using RalleRia.Lang;
 using RalleRia.UserControls;
 using SiOXProgrammer.UserControls;
 using WinForm = System.Windows.Forms;
-using RalleRia.Class;
 using SiOXProgrammer.Class;
 
 namespace RalleRia.Forms
 {
+    using ForceOutputData = SiOXProgrammer.Class.ForceOutputData;
+
     /// <summary>
     /// MonitorWindow.xaml の相互作用ロジック
     /// </summary>
@@ -41,7 +41,6 @@ namespace RalleRia.Forms
         /// Held by Send0MA_Repetition for a whole run.
         /// </summary>
         static object lockTest = new object();
-        BaseCommand command;
         static string io_label;
         /// <summary>
         /// True while this window holds an open device handle; whoever closes the handle clears it.

@@ -11,7 +11,7 @@ namespace RalleRia.UserControls
 	/// <summary>
 	/// UC_MonitorLump.xaml の相互作用ロジック
 	/// </summary>
-	public partial class UC_MonitorLump : UserControl
+	public partial class UC_MonitorLump : UserControl, INotifyPropertyChanged
     {
         public enum IO_Type {
             In = 0,

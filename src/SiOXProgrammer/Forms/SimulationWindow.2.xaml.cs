@@ -202,7 +202,7 @@ namespace SiOXProgrammer.Forms
                     {
                         addUC.Output_Lump_Memo.Text = "----";
                     }
-                    addUC.Output_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                    addUC.Output_Lump.DataContext = m_SimulationData.OUTSimulationIO[i];
 
                     //条件１
                     if (MainWindow.m_CommonData.programData_OUT[i].signalitem_1.strNo != "")
@@ -226,7 +226,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.INSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.INSimulationIO[addUC.ON1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_1.strName_origin.Contains("OUT"))
                     {
@@ -240,7 +240,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.OUTSimulationIO[addUC.ON1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_1.strName_origin.Contains("FLAG"))
                     {
@@ -254,7 +254,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.FLAGSimulationIO[addUC.ON1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_1.strName_origin.Contains("O_MLT"))
                     {
@@ -271,11 +271,11 @@ namespace SiOXProgrammer.Forms
                         }
                         if (MainWindow.m_CommonData.programData_OUT[i].strCondition1_2 == "01")
                         {
-                            addUC.ON1_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_ON[addUC.ON1_Lump_Index];
+                            addUC.ON1_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_ON[addUC.ON1_Lump_Index];
                         }
                         else
                         {
-                            addUC.ON1_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_OFF[addUC.ON1_Lump_Index];
+                            addUC.ON1_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_OFF[addUC.ON1_Lump_Index];
                         }
                         addUC.ON1_Lump.IsEnabled = true;
                         addUC.ON1_Lump_Index = addUC.ON1_Lump_Index;
@@ -293,7 +293,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.NewMultiSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.NewMultiSimulationIO[addUC.ON1_Lump_Index];
                         addUC.ON1_Lump.IsEnabled = true;
                         addUC.ON1_Lump_Index = addUC.ON1_Lump_Index;
                     }
@@ -309,7 +309,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.EtherSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.EtherSimulationIO[addUC.ON1_Lump_Index];
                     }
 
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_1.strName_origin.Contains("RUN"))
@@ -317,14 +317,14 @@ namespace SiOXProgrammer.Forms
                         addUC.ON1_Type = UserControls.UC_Debug.IO_Type.Else;
                         addUC.ON1_Lump_Name.Text = this.FindResource("RUN") as String;
                         addUC.ON1_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.RUNSimulationIO;
+                        addUC.ON1_Lump.DataContext = m_SimulationData.RUNSimulationIO;
                     }
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_1.strName_origin.Contains("INIT"))
                     {
                         addUC.ON1_Type = UserControls.UC_Debug.IO_Type.Else;
                         addUC.ON1_Lump_Name.Text = this.FindResource("INIT") as String;
                         addUC.ON1_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.INITSimulationIO;
+                        addUC.ON1_Lump.DataContext = m_SimulationData.INITSimulationIO;
                     }
                     if (MainWindow.m_CommonData.programData_OUT[i].strCondition1_2 == "01")
                     {
@@ -376,7 +376,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.INSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.INSimulationIO[addUC.ON2_Lump_Index];
                         }
                         
                         else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_2.strName_origin.Contains("OUT"))
@@ -391,7 +391,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.OUTSimulationIO[addUC.ON2_Lump_Index];
                         }
                         else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_2.strName_origin.Contains("FLAG"))
                         {
@@ -405,7 +405,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.FLAGSimulationIO[addUC.ON2_Lump_Index];
                         }
                         else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_2.strName_origin.Contains("O_MLT"))
                         {
@@ -422,11 +422,11 @@ namespace SiOXProgrammer.Forms
                             }
                             if (MainWindow.m_CommonData.programData_OUT[i].strCondition2_2 == "01")
                             {
-                                addUC.ON2_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_ON[addUC.ON2_Lump_Index];
+                                addUC.ON2_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_ON[addUC.ON2_Lump_Index];
                             }
                             else
                             {
-                                addUC.ON2_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_OFF[addUC.ON2_Lump_Index];
+                                addUC.ON2_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_OFF[addUC.ON2_Lump_Index];
                             }
                             addUC.ON2_Lump.IsEnabled = true;
                             addUC.ON2_Lump_Index = addUC.ON2_Lump_Index;
@@ -444,7 +444,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.NewMultiSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.NewMultiSimulationIO[addUC.ON2_Lump_Index];
                             addUC.ON2_Lump.IsEnabled = true;
                             addUC.ON2_Lump_Index = addUC.ON2_Lump_Index;
                         }
@@ -460,7 +460,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.EtherSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.EtherSimulationIO[addUC.ON2_Lump_Index];
                         }
 
 
@@ -469,14 +469,14 @@ namespace SiOXProgrammer.Forms
                             addUC.ON2_Type = UserControls.UC_Debug.IO_Type.Else;
                             addUC.ON2_Lump_Name.Text = this.FindResource("RUN") as String;
                             addUC.ON2_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.RUNSimulationIO;
+                            addUC.ON2_Lump.DataContext = m_SimulationData.RUNSimulationIO;
                         }
                         else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_2.strName_origin.Contains("INIT"))
                         {
                             addUC.ON2_Type = UserControls.UC_Debug.IO_Type.Else;
                             addUC.ON2_Lump_Name.Text = this.FindResource("INIT") as String;
                             addUC.ON2_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.INITSimulationIO;
+                            addUC.ON2_Lump.DataContext = m_SimulationData.INITSimulationIO;
                         }
                         if (MainWindow.m_CommonData.programData_OUT[i].strCondition2_2 == "01")
                         {
@@ -500,7 +500,7 @@ namespace SiOXProgrammer.Forms
                     if (MainWindow.m_CommonData.programData_OUT[i].strStatus == "0001")
                     {
                         Debug_Then Then = new Debug_Then();
-                        Then.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                        Then.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                         if (MainWindow.m_CommonData.programData_OUT[i].strWaitTime == "FE00")
                         {
                             Then.SecLater.Content = "T1";
@@ -518,7 +518,7 @@ namespace SiOXProgrammer.Forms
                     else if (MainWindow.m_CommonData.programData_OUT[i].strStatus == "0002")
                     {
                         Debug_Timer Timer = new Debug_Timer();
-                        Timer.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                        Timer.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                         if (MainWindow.m_CommonData.programData_OUT[i].strWaitTime == "FE00")
                         {
                             Timer.SecLater.Content = "T1";
@@ -536,8 +536,8 @@ namespace SiOXProgrammer.Forms
                     else
                     {
                         Debug_Count Count = new Debug_Count();
-                        Count.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
-                        Count.NowCount.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                        Count.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
+                        Count.NowCount.DataContext = m_SimulationData.OUTSimulationIO[i];
                         if (MainWindow.m_CommonData.programData_OUT[i].strWaitTime == "FE00")
                         {
                             Count.SecLater.Content = "T1";
@@ -575,7 +575,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.INSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.INSimulationIO[addUC.OFF1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_3.strName_origin.Contains("OUT"))
                     {
@@ -589,7 +589,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.OUTSimulationIO[addUC.OFF1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_3.strName_origin.Contains("FLAG"))
                     {
@@ -603,7 +603,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.FLAGSimulationIO[addUC.OFF1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_3.strName_origin.Contains("O_MLT"))
                     {
@@ -620,11 +620,11 @@ namespace SiOXProgrammer.Forms
                         }
                         if (MainWindow.m_CommonData.programData_OUT[i].strPeriod2 == "FF00")
                         {
-                            addUC.OFF1_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_ON[addUC.OFF1_Lump_Index];
+                            addUC.OFF1_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_ON[addUC.OFF1_Lump_Index];
                         }
                         else
                         {
-                            addUC.OFF1_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_OFF[addUC.OFF1_Lump_Index];
+                            addUC.OFF1_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_OFF[addUC.OFF1_Lump_Index];
                         }
                         addUC.OFF1_Lump.IsEnabled = true;
                         addUC.OFF1_Lump_Index = addUC.OFF1_Lump_Index;
@@ -642,7 +642,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.NewMultiSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.NewMultiSimulationIO[addUC.OFF1_Lump_Index];
                         addUC.OFF1_Lump.IsEnabled = true;
                         addUC.OFF1_Lump_Index = addUC.OFF1_Lump_Index;
                     }
@@ -658,7 +658,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.EtherSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.EtherSimulationIO[addUC.OFF1_Lump_Index];
                     }
 
 
@@ -667,14 +667,14 @@ namespace SiOXProgrammer.Forms
                         addUC.OFF1_Type = UserControls.UC_Debug.IO_Type.Else;
                         addUC.OFF1_Lump_Name.Text = this.FindResource("RUN") as String;
                         addUC.OFF1_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.RUNSimulationIO;
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.RUNSimulationIO;
                     }
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_3.strName_origin.Contains("ON_Condition"))
                     {
                         addUC.OFF1_Type = UserControls.UC_Debug.IO_Type.Else;
                         addUC.OFF1_Lump_Name.Text = this.FindResource("ON_Condition") as String;
                         addUC.OFF1_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.OUTSimulationIO[i];
                     }
                     else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_3.strName_origin.Contains("Time"))
                     {
@@ -684,7 +684,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF1_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                             Off1Time.SecElapsed.Content = "T1";
-                            Off1Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                            Off1Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                             Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                             addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                             TimeFlg = true;
@@ -695,7 +695,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF1_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                             Off1Time.SecElapsed.Content = "T2";
-                            Off1Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                            Off1Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                             Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                             addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                             TimeFlg = true;
@@ -706,7 +706,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF1_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                             Off1Time.SecElapsed.Content = MainWindow.m_CommonData.programData_OUT[i].strPeriodTime1_Disp;
-                            Off1Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                            Off1Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                             Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                             addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                             TimeFlg = true;
@@ -718,7 +718,7 @@ namespace SiOXProgrammer.Forms
                         addUC.OFF1_Panel.Children.Clear();
                         RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                         Off1Time.SecElapsed.Content = "T1";
-                        Off1Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                        Off1Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                         Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                         addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                         TimeFlg = true;
@@ -729,7 +729,7 @@ namespace SiOXProgrammer.Forms
                         addUC.OFF1_Panel.Children.Clear();
                         RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                         Off1Time.SecElapsed.Content = "T2";
-                        Off1Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                        Off1Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                         Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                         addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                         TimeFlg = true;
@@ -789,7 +789,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.INSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.INSimulationIO[addUC.OFF2_Lump_Index];
                         }
                         
                         else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_4.strName_origin.Contains("OUT"))
@@ -804,7 +804,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.OUTSimulationIO[addUC.OFF2_Lump_Index];
                         }
                         else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_4.strName_origin.Contains("FLAG"))
                         {
@@ -818,7 +818,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.FLAGSimulationIO[addUC.OFF2_Lump_Index];
                         }
                         else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_4.strName_origin.Contains("O_MLT"))
                         {
@@ -835,11 +835,11 @@ namespace SiOXProgrammer.Forms
                             }
                             if (MainWindow.m_CommonData.programData_OUT[i].strPeriod4 == "FF00")
                             {
-                                addUC.OFF2_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_ON[addUC.OFF2_Lump_Index];
+                                addUC.OFF2_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_ON[addUC.OFF2_Lump_Index];
                             }
                             else
                             {
-                                addUC.OFF2_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_OFF[addUC.OFF2_Lump_Index];
+                                addUC.OFF2_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_OFF[addUC.OFF2_Lump_Index];
                             }
                             addUC.OFF2_Lump.IsEnabled = true;
                             addUC.OFF2_Lump_Index = addUC.OFF2_Lump_Index;
@@ -857,7 +857,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.NewMultiSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.NewMultiSimulationIO[addUC.OFF2_Lump_Index];
                             addUC.OFF2_Lump.IsEnabled = true;
                             addUC.OFF2_Lump_Index = addUC.OFF2_Lump_Index;
                         }
@@ -873,7 +873,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.EtherSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.EtherSimulationIO[addUC.OFF2_Lump_Index];
                         }
 
 
@@ -882,14 +882,14 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF2_Type = UserControls.UC_Debug.IO_Type.Else;
                             addUC.OFF2_Lump_Name.Text = this.FindResource("RUN") as String;
                             addUC.OFF2_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.RUNSimulationIO;
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.RUNSimulationIO;
                         }
                         else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_4.strName_origin.Contains("ON_Condition"))
                         {
                             addUC.OFF2_Type = UserControls.UC_Debug.IO_Type.Else;
                             addUC.OFF2_Lump_Name.Text = this.FindResource("ON_Condition") as String;
                             addUC.OFF2_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.OUTSimulationIO[i];
                         }
                         else if (MainWindow.m_CommonData.programData_OUT[i].signalitem_4.strName_origin.Contains("Time"))
                         {
@@ -899,7 +899,7 @@ namespace SiOXProgrammer.Forms
                                 addUC.OFF2_Panel.Children.Clear();
                                 RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                                 Off2Time.SecElapsed.Content = "T1";
-                                Off2Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                                Off2Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                                 Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                                 addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                                 TimeFlg = true;
@@ -910,7 +910,7 @@ namespace SiOXProgrammer.Forms
                                 addUC.OFF2_Panel.Children.Clear();
                                 RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                                 Off2Time.SecElapsed.Content = "T2";
-                                Off2Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                                Off2Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                                 Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                                 addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                                 TimeFlg = true;
@@ -921,7 +921,7 @@ namespace SiOXProgrammer.Forms
                                 addUC.OFF2_Panel.Children.Clear();
                                 RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                                 Off2Time.SecElapsed.Content = MainWindow.m_CommonData.programData_OUT[i].strPeriodTime2_Disp;
-                                Off2Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                                Off2Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                                 Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                                 addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                                 TimeFlg = true;
@@ -933,7 +933,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF2_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                             Off2Time.SecElapsed.Content = "T1";
-                            Off2Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                            Off2Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                             Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                             addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                             TimeFlg = true;
@@ -944,7 +944,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF2_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                             Off2Time.SecElapsed.Content = "T2";
-                            Off2Time.NowTime.DataContext = this.m_SimulationData.OUTSimulationIO[i];
+                            Off2Time.NowTime.DataContext = m_SimulationData.OUTSimulationIO[i];
                             Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                             addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                             TimeFlg = true;
@@ -1008,7 +1008,7 @@ namespace SiOXProgrammer.Forms
                     {
                         addUC.Output_Lump_Memo.Text = "----";
                     }
-                    addUC.Output_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                    addUC.Output_Lump.DataContext = m_SimulationData.FLAGSimulationIO[i];
 
                     //条件１
                     if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strNo != "")
@@ -1030,7 +1030,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.INSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.INSimulationIO[addUC.ON1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strName_origin.Contains("OUT"))
                     {
@@ -1044,7 +1044,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.OUTSimulationIO[addUC.ON1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strName_origin.Contains("FLAG"))
                     {
@@ -1058,7 +1058,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.FLAGSimulationIO[addUC.ON1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strName_origin.Contains("O_MLT"))
                     {
@@ -1074,11 +1074,11 @@ namespace SiOXProgrammer.Forms
                         }
                         if (MainWindow.m_CommonData.programData_FLAG[i].strCondition1_2 == "01")
                         {
-                            addUC.ON1_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_ON[addUC.ON1_Lump_Index];
+                            addUC.ON1_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_ON[addUC.ON1_Lump_Index];
                         }
                         else
                         {
-                            addUC.ON1_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_OFF[addUC.ON1_Lump_Index];
+                            addUC.ON1_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_OFF[addUC.ON1_Lump_Index];
                         }
                         addUC.ON1_Lump.IsEnabled = true;
                         addUC.ON1_Lump_Index = addUC.ON1_Lump_Index;
@@ -1095,7 +1095,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.NewMultiSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.NewMultiSimulationIO[addUC.ON1_Lump_Index];
                         addUC.ON1_Lump.IsEnabled = true;
                         addUC.ON1_Lump_Index = addUC.ON1_Lump_Index;
                     }
@@ -1111,7 +1111,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.ON1_Lump_Memo.Text = "----";
                         }
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.EtherSimulationIO[addUC.ON1_Lump_Index];
+                        addUC.ON1_Lump.DataContext = m_SimulationData.EtherSimulationIO[addUC.ON1_Lump_Index];
                     }
 
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strName_origin.Contains("RUN"))
@@ -1119,14 +1119,14 @@ namespace SiOXProgrammer.Forms
                         addUC.ON1_Type = UserControls.UC_Debug.IO_Type.Else;
                         addUC.ON1_Lump_Name.Text = this.FindResource("RUN") as String;
                         addUC.ON1_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.RUNSimulationIO;
+                        addUC.ON1_Lump.DataContext = m_SimulationData.RUNSimulationIO;
                     }
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strName_origin.Contains("INIT"))
                     {
                         addUC.ON1_Type = UserControls.UC_Debug.IO_Type.Else;
                         addUC.ON1_Lump_Name.Text = this.FindResource("INIT") as String;
                         addUC.ON1_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                        addUC.ON1_Lump.DataContext = this.m_SimulationData.INITSimulationIO;
+                        addUC.ON1_Lump.DataContext = m_SimulationData.INITSimulationIO;
                     }
                     if (MainWindow.m_CommonData.programData_FLAG[i].strCondition1_2 == "01")
                     {
@@ -1178,7 +1178,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.INSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.INSimulationIO[addUC.ON2_Lump_Index];
                         }
                         
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_2.strName_origin.Contains("OUT"))
@@ -1193,7 +1193,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.OUTSimulationIO[addUC.ON2_Lump_Index];
                         }
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_2.strName_origin.Contains("FLAG"))
                         {
@@ -1207,7 +1207,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.FLAGSimulationIO[addUC.ON2_Lump_Index];
                         }
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_2.strName_origin.Contains("O_MLT"))
                         {
@@ -1223,11 +1223,11 @@ namespace SiOXProgrammer.Forms
                             }
                             if (MainWindow.m_CommonData.programData_FLAG[i].strCondition2_2 == "01")
                             {
-                                addUC.ON2_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_ON[addUC.ON2_Lump_Index];
+                                addUC.ON2_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_ON[addUC.ON2_Lump_Index];
                             }
                             else
                             {
-                                addUC.ON2_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_OFF[addUC.ON2_Lump_Index];
+                                addUC.ON2_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_OFF[addUC.ON2_Lump_Index];
                             }
                             addUC.ON2_Lump.IsEnabled = true;
                             addUC.ON2_Lump_Index = addUC.ON2_Lump_Index;
@@ -1244,7 +1244,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.NewMultiSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.NewMultiSimulationIO[addUC.ON2_Lump_Index];
                             addUC.ON2_Lump.IsEnabled = true;
                             addUC.ON2_Lump_Index = addUC.ON2_Lump_Index;
                         }
@@ -1260,7 +1260,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.ON2_Lump_Memo.Text = "----";
                             }
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.EtherSimulationIO[addUC.ON2_Lump_Index];
+                            addUC.ON2_Lump.DataContext = m_SimulationData.EtherSimulationIO[addUC.ON2_Lump_Index];
                         }
 
 
@@ -1269,14 +1269,14 @@ namespace SiOXProgrammer.Forms
                             addUC.ON2_Type = UserControls.UC_Debug.IO_Type.Else;
                             addUC.ON2_Lump_Name.Text = this.FindResource("RUN") as String;
                             addUC.ON2_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.RUNSimulationIO;
+                            addUC.ON2_Lump.DataContext = m_SimulationData.RUNSimulationIO;
                         }
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_2.strName_origin.Contains("INIT"))
                         {
                             addUC.ON2_Type = UserControls.UC_Debug.IO_Type.Else;
                             addUC.ON2_Lump_Name.Text = this.FindResource("INIT") as String;
                             addUC.ON2_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                            addUC.ON2_Lump.DataContext = this.m_SimulationData.INITSimulationIO;
+                            addUC.ON2_Lump.DataContext = m_SimulationData.INITSimulationIO;
                         }
                         if (MainWindow.m_CommonData.programData_FLAG[i].strCondition2_2 == "01")
                         {
@@ -1300,7 +1300,7 @@ namespace SiOXProgrammer.Forms
                     if (MainWindow.m_CommonData.programData_FLAG[i].strStatus == "0001")
                     {
                         Debug_Then Then = new Debug_Then();
-                        Then.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                        Then.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                         if (MainWindow.m_CommonData.programData_FLAG[i].strWaitTime == "FE00")
                         {
                             Then.SecLater.Content = "T1";
@@ -1318,7 +1318,7 @@ namespace SiOXProgrammer.Forms
                     else if (MainWindow.m_CommonData.programData_FLAG[i].strStatus == "0002")
                     {
                         Debug_Timer Timer = new Debug_Timer();
-                        Timer.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                        Timer.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                         if (MainWindow.m_CommonData.programData_FLAG[i].strWaitTime == "FE00")
                         {
                             Timer.SecLater.Content = "T1";
@@ -1336,8 +1336,8 @@ namespace SiOXProgrammer.Forms
                     else
                     {
                         Debug_Count Count = new Debug_Count();
-                        Count.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
-                        Count.NowCount.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                        Count.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
+                        Count.NowCount.DataContext = m_SimulationData.FLAGSimulationIO[i];
                         if (MainWindow.m_CommonData.programData_FLAG[i].strWaitTime == "FE00")
                         {
                             Count.SecLater.Content = "T1";
@@ -1375,7 +1375,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.INSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.INSimulationIO[addUC.OFF1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_3.strName_origin.Contains("OUT"))
                     {
@@ -1389,7 +1389,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.OUTSimulationIO[addUC.OFF1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_3.strName_origin.Contains("FLAG"))
                     {
@@ -1403,7 +1403,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.FLAGSimulationIO[addUC.OFF1_Lump_Index];
                     }
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_3.strName_origin.Contains("O_MLT"))
                     {
@@ -1419,11 +1419,11 @@ namespace SiOXProgrammer.Forms
                         }
                         if (MainWindow.m_CommonData.programData_FLAG[i].strPeriod2 == "FF00")
                         {
-                            addUC.OFF1_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_ON[addUC.OFF1_Lump_Index];
+                            addUC.OFF1_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_ON[addUC.OFF1_Lump_Index];
                         }
                         else
                         {
-                            addUC.OFF1_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_OFF[addUC.OFF1_Lump_Index];
+                            addUC.OFF1_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_OFF[addUC.OFF1_Lump_Index];
                         }
                         addUC.OFF1_Lump.IsEnabled = true;
                         addUC.OFF1_Lump_Index = addUC.OFF1_Lump_Index;
@@ -1440,7 +1440,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.NewMultiSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.NewMultiSimulationIO[addUC.OFF1_Lump_Index];
                         addUC.OFF1_Lump.IsEnabled = true;
                         addUC.OFF1_Lump_Index = addUC.OFF1_Lump_Index;
                     }
@@ -1456,7 +1456,7 @@ namespace SiOXProgrammer.Forms
                         {
                             addUC.OFF1_Lump_Memo.Text = "----";
                         }
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.EtherSimulationIO[addUC.OFF1_Lump_Index];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.EtherSimulationIO[addUC.OFF1_Lump_Index];
                     }
 
 
@@ -1465,14 +1465,14 @@ namespace SiOXProgrammer.Forms
                         addUC.OFF1_Type = UserControls.UC_Debug.IO_Type.Else;
                         addUC.OFF1_Lump_Name.Text = this.FindResource("RUN") as String;
                         addUC.OFF1_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.RUNSimulationIO;
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.RUNSimulationIO;
                     }
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_3.strName_origin.Contains("ON_Condition"))
                     {
                         addUC.OFF1_Type = UserControls.UC_Debug.IO_Type.Else;
                         addUC.OFF1_Lump_Name.Text = this.FindResource("ON_Condition") as String;
                         addUC.OFF1_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                        addUC.OFF1_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                        addUC.OFF1_Lump.DataContext = m_SimulationData.FLAGSimulationIO[i];
                     }
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_3.strName_origin.Contains("Time"))
                     {
@@ -1482,7 +1482,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF1_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                             Off1Time.SecElapsed.Content = "T1";
-                            Off1Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                            Off1Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                             Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                             addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                             TimeFlg = true;
@@ -1493,7 +1493,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF1_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                             Off1Time.SecElapsed.Content = "T2";
-                            Off1Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                            Off1Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                             Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                             addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                             TimeFlg = true;
@@ -1504,7 +1504,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF1_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                             Off1Time.SecElapsed.Content = MainWindow.m_CommonData.programData_FLAG[i].strPeriodTime1_Disp;
-                            Off1Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                            Off1Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                             Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                             addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                             TimeFlg = true;
@@ -1516,7 +1516,7 @@ namespace SiOXProgrammer.Forms
                         addUC.OFF1_Panel.Children.Clear();
                         RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                         Off1Time.SecElapsed.Content = "T1";
-                        Off1Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                        Off1Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                         Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                         addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                         TimeFlg = true;
@@ -1527,7 +1527,7 @@ namespace SiOXProgrammer.Forms
                         addUC.OFF1_Panel.Children.Clear();
                         RalleRia.UserControls.Debug_OffTime Off1Time = new RalleRia.UserControls.Debug_OffTime();
                         Off1Time.SecElapsed.Content = "T2";
-                        Off1Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                        Off1Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                         Off1Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer1"));
                         addUC.OFF1_Panel_Time.Children.Add(Off1Time);
                         TimeFlg = true;
@@ -1586,7 +1586,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.INSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.INSimulationIO[addUC.OFF2_Lump_Index];
                         }
                         
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_4.strName_origin.Contains("OUT"))
@@ -1601,7 +1601,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.OUTSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.OUTSimulationIO[addUC.OFF2_Lump_Index];
                         }
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_4.strName_origin.Contains("FLAG"))
                         {
@@ -1615,7 +1615,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.FLAGSimulationIO[addUC.OFF2_Lump_Index];
                         }
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_4.strName_origin.Contains("O_MLT"))
                         {
@@ -1627,11 +1627,11 @@ namespace SiOXProgrammer.Forms
                             }
                             if (MainWindow.m_CommonData.programData_FLAG[i].strPeriod4 == "FF00")
                             {
-                                addUC.OFF2_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_ON[addUC.OFF2_Lump_Index];
+                                addUC.OFF2_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_ON[addUC.OFF2_Lump_Index];
                             }
                             else
                             {
-                                addUC.OFF2_Lump.DataContext = this.m_SimulationData.OldMultiSimulationIO_OFF[addUC.OFF2_Lump_Index];
+                                addUC.OFF2_Lump.DataContext = m_SimulationData.OldMultiSimulationIO_OFF[addUC.OFF2_Lump_Index];
                             }
                             addUC.OFF2_Lump.IsEnabled = true;
                             addUC.OFF2_Lump_Index = addUC.OFF2_Lump_Index;
@@ -1648,7 +1648,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.NewMultiSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.NewMultiSimulationIO[addUC.OFF2_Lump_Index];
                             addUC.OFF2_Lump.IsEnabled = true;
                             addUC.OFF2_Lump_Index = addUC.OFF2_Lump_Index;
                         }
@@ -1664,7 +1664,7 @@ namespace SiOXProgrammer.Forms
                             {
                                 addUC.OFF2_Lump_Memo.Text = "----";
                             }
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.EtherSimulationIO[addUC.OFF2_Lump_Index];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.EtherSimulationIO[addUC.OFF2_Lump_Index];
                         }
 
 
@@ -1673,14 +1673,14 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF2_Type = UserControls.UC_Debug.IO_Type.Else;
                             addUC.OFF2_Lump_Name.Text = this.FindResource("RUN") as String;
                             addUC.OFF2_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.RUNSimulationIO;
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.RUNSimulationIO;
                         }
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_4.strName_origin.Contains("ON_Condition"))
                         {
                             addUC.OFF2_Type = UserControls.UC_Debug.IO_Type.Else;
                             addUC.OFF2_Lump_Name.Text = this.FindResource("ON_Condition") as String;
                             addUC.OFF2_Lump_MemoGrid.Visibility = Visibility.Hidden;
-                            addUC.OFF2_Lump.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                            addUC.OFF2_Lump.DataContext = m_SimulationData.FLAGSimulationIO[i];
                         }
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_4.strName_origin.Contains("Time"))
                         {
@@ -1690,7 +1690,7 @@ namespace SiOXProgrammer.Forms
                                 addUC.OFF2_Panel.Children.Clear();
                                 RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                                 Off2Time.SecElapsed.Content = "T1";
-                                Off2Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                                Off2Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                                 Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                                 addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                                 TimeFlg = true;
@@ -1701,7 +1701,7 @@ namespace SiOXProgrammer.Forms
                                 addUC.OFF2_Panel.Children.Clear();
                                 RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                                 Off2Time.SecElapsed.Content = "T2";
-                                Off2Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                                Off2Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                                 Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                                 addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                                 TimeFlg = true;
@@ -1712,7 +1712,7 @@ namespace SiOXProgrammer.Forms
                                 addUC.OFF2_Panel.Children.Clear();
                                 RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                                 Off2Time.SecElapsed.Content = MainWindow.m_CommonData.programData_FLAG[i].strPeriodTime2_Disp;
-                                Off2Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                                Off2Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                                 Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                                 addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                                 TimeFlg = true;
@@ -1724,7 +1724,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF2_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                             Off2Time.SecElapsed.Content = "T1";
-                            Off2Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                            Off2Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                             Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                             addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                             TimeFlg = true;
@@ -1735,7 +1735,7 @@ namespace SiOXProgrammer.Forms
                             addUC.OFF2_Panel.Children.Clear();
                             RalleRia.UserControls.Debug_OffTime Off2Time = new RalleRia.UserControls.Debug_OffTime();
                             Off2Time.SecElapsed.Content = "T2";
-                            Off2Time.NowTime.DataContext = this.m_SimulationData.FLAGSimulationIO[i];
+                            Off2Time.NowTime.DataContext = m_SimulationData.FLAGSimulationIO[i];
                             Off2Time.NowTime.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding("OFFTimer2"));
                             addUC.OFF2_Panel_Time.Children.Add(Off2Time);
                             TimeFlg = true;

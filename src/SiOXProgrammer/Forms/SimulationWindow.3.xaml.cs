@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Threading;
 using System.Windows;
-using LadderProgrammerBase;
 
 /****************************************************************/
 namespace SiOXProgrammer.Forms

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Printing;
 using System.Windows.Xps.Packaging;
 
-using RalleRia.CommonData;
+using static RalleRia.CommonData;
 
 namespace SiOXProgrammer.Forms
 {

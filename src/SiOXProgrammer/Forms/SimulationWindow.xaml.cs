@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
-using bw_communication;
 using System.Windows.Forms.Integration;
 using Microsoft.Win32;
 
@@ -10,7 +9,6 @@ using RalleRia;
 using SiOXProgrammer;
 using SiOXProgrammer.Define;
 using SiOXProgrammer.Class;
-using bw_communication_wv;
 
 
 

@@ -3,7 +3,7 @@ using SiOXProgrammer.Forms;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using RalleRia.Common;
+using static RalleRia.Common;
 
 namespace SiOXProgrammer.UserControls
 {

@@ -1,5 +1,4 @@
 using RalleRia;
-using RalleRia.Common;
 using SiOXProgrammer.Forms;
 using System;
 using System.Windows;

@@ -1,0 +1,180 @@
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using SiOXProgrammer.Forms;
+using RalleRia.Forms;
+using static RalleRia.CommonData;
+
+namespace RalleRia
+{
+    public partial class MainWindow : Window
+    {
+        #region フィールド
+        /// <summary>検索・置換ウインドウ (閉じると FormSearch が null に戻す)</summary>
+        public FormSearch formSearch;
+        /// <summary>モニタウインドウ</summary>
+        public MonitorWindow MonitorWin;
+        /// <summary>シミュレーションウインドウ</summary>
+        public SimulationWindow SimulationWin;
+        /// <summary>起動時に開くプロジェクトファイル ("" = なし)</summary>
+        public string sioFilePass = "";
+        /// <summary>U300の拡張行の書込み確認済み</summary>
+        private bool bFlgOver;
+
+        /// <summary>RUNリストの項目 (番号なし、RUN、INIT、ON条件、時間)</summary>
+        public static SignalItem item_shoki = new SignalItem();
+        public static SignalItem item_RUN = new SignalItem();
+        public static SignalItem item_INIT = new SignalItem();
+        public static SignalItem item_ON_Condition = new SignalItem();
+        public static SignalItem item_Time = new SignalItem();
+
+        /// <summary>Undo/Redo の履歴数</summary>
+        private const int D_UNDO_REDO_NUM = 20;
+        #endregion
+
+        #region 起動
+        /// <summary>
+        /// メイン画面
+        /// </summary>
+        /// <param name="sioPass">起動時に開くプロジェクトファイル ("" = 新規)</param>
+        public MainWindow(string sioPass)
+        {
+            InitializeComponent();
+
+            app = (App)Application.Current;
+
+            // 共通データ
+            m_CommonData = new CommonData();
+            m_CommonData.main = this;
+            DataContext = m_CommonData;
+
+            // Undo/Redo
+            Undo_Redo = D_UNDO_REDO_NUM;
+            undo_redo_Data = new List<Undo_Redo_Data>();
+            for (int i = 0; i < Undo_Redo; i++)
+            {
+                undo_redo_Data.Add(new Undo_Redo_Data());
+            }
+            undo_Redo_Data_Check = new Undo_Redo_Data();
+
+            // プログラム行 (OUT / FLAG)
+            for (int i = 0; i < Common.OUT_NUM; i++)
+            {
+                OUT_ListBox.Items.Add(new CCProgram() { DataContext = m_CommonData.programData_OUT[i], index = i, OUTorFLG = 0, mainwindow = this });
+            }
+            for (int i = 0; i < Common.FLAG_NUM; i++)
+            {
+                FLG_ListBox.Items.Add(new CCProgram() { DataContext = m_CommonData.programData_FLAG[i], index = i, OUTorFLG = 1, mainwindow = this });
+            }
+            OnputBoxDelete();
+
+            LanguageSwitch(0);
+            shokika();
+
+            // 起動時のファイル
+            URskip = 1;
+            sioFilePass = sioPass;
+            if (sioFilePass != "" && !readSioFile())
+            {
+                FileName_Changed(2);
+            }
+            sioFilePass = "";
+            URskip = 0;
+
+            undo_redo_ProgramSave(0);
+        }
+
+        /// <summary>
+        /// 信号の名前・番号・コマンドを設定し、マルチボタンを作り直す (言語切り替え時も呼ぶ)
+        /// </summary>
+        private void shokika()
+        {
+            SignalItemSet(item_shoki, "-", "-", "", 0);
+            SignalItemSet(item_RUN, FindResource("RUN").ToString(), "RUN", "", 0x1001);
+            SignalItemSet(item_INIT, FindResource("INIT").ToString(), "INIT", "", 0x1002);
+            SignalItemSet(item_ON_Condition, FindResource("ON_Condition").ToString(), "ON_Condition", "", 0x00C9);
+            SignalItemSet(item_Time, FindResource("Time").ToString(), "Time", "", 0x00D3);
+
+            SignalSet(m_CommonData.signalIN, "IN", "IN", 0x0001);
+            SignalSet(m_CommonData.signalOUT, "OUT", "OUT", 101);
+            SignalSet(m_CommonData.signalFLAG, "FLAG", "FLAG", 257);
+            SignalSet(m_CommonData.signalEther, "Ether", "ETHER", 0x1100);
+            SignalSet(m_CommonData.signalOldMulti, "OldMulti", "O_MLT", 0x2001);
+            SignalSet(m_CommonData.signalNewMulti, "NewMulti", "N_MLT", 0x2101);
+
+            Multi_Tree_shokika();
+
+            m_CommonData.Version = "Ver" + Common.g_ProgramerVersion;
+            FileName_Changed(0);
+        }
+
+        /// <summary>一つの種類の信号に番号順の名前とコマンドを付ける</summary>
+        private void SignalSet(SignalItem[] items, string nameKey, string origin, int firstCommand)
+        {
+            string name = FindResource(nameKey).ToString();
+            for (int i = 0; i < items.Length; i++)
+            {
+                SignalItemSet(items[i], name + (i + 1).ToString(), origin + (i + 1).ToString(), (i + 1).ToString(), firstCommand + i);
+            }
+        }
+
+        private static void SignalItemSet(SignalItem item, string name, string origin, string no, int command)
+        {
+            item.strName = name;
+            item.strName_origin = origin;
+            item.strNo = no;
+            item.strCommand = command.ToString("X4");
+        }
+
+        /// <summary>
+        /// ウインドウタイトルを更新する
+        /// </summary>
+        /// <param name="kind">0: ファイルを開いた・保存した 1: コントローラへ書き込んだ 2: 新規 (ファイル名なし)</param>
+        public void FileName_Changed(int kind)
+        {
+            if (kind == 2)
+            {
+                Common.g_FileName = "";
+            }
+            m_CommonData.Title = (Common.g_FileName == "") ? "RalleRia" : Common.g_FileName + " - RalleRia";
+        }
+        #endregion
+
+        #region FLAG・旧マルチの拡張表示
+        /// <summary>
+        /// 拡張FLAG (FLAG_NUM_MIN以降) と拡張旧マルチを表示する (addFLAG を true にしてから呼ぶ)
+        /// </summary>
+        public void OnputBoxAdd()
+        {
+            FlagRowsVisible(Visibility.Visible);
+        }
+
+        /// <summary>
+        /// 拡張FLAG と拡張旧マルチを隠す (addFLAG を false にしてから呼ぶ)
+        /// </summary>
+        public void OnputBoxDelete()
+        {
+            FlagRowsVisible(Visibility.Collapsed);
+        }
+
+        private void FlagRowsVisible(Visibility visibility)
+        {
+            for (int i = Common.FLAG_NUM_MIN; i < FLG_ListBox.Items.Count; i++)
+            {
+                ((CCProgram)FLG_ListBox.Items[i]).Visibility = visibility;
+            }
+
+            // 旧マルチのツリー: 位置 OLDMULTI_NUM_MIN は展開用の項目、それ以降が拡張分
+            if (m_CommonData.cTreeViewDatas.Count > 1)
+            {
+                List<CTreeViewDataClass> Old_tree = (List<CTreeViewDataClass>)m_CommonData.cTreeViewDatas[1].Multi_tree_childoren;
+                Visibility expandEntry = (visibility == Visibility.Visible) ? Visibility.Collapsed : Visibility.Visible;
+                for (int i = Common.OLDMULTI_NUM_MIN; i < Old_tree.Count; i++)
+                {
+                    Old_tree[i].Vis = (i == Common.OLDMULTI_NUM_MIN) ? expandEntry : visibility;
+                }
+            }
+        }
+        #endregion
+    }
+}
