@@ -70,6 +70,15 @@ namespace RalleRia
 
             LanguageSwitch(0);
             shokika();
+            // 各行の出力信号 (行番号 strOutNo もこれで決まる)
+            for (int i = 0; i < Common.OUT_NUM; i++)
+            {
+                m_CommonData.programData_OUT[i].signalitem_out = m_CommonData.signalOUT[i];
+            }
+            for (int i = 0; i < Common.FLAG_NUM; i++)
+            {
+                m_CommonData.programData_FLAG[i].signalitem_out = m_CommonData.signalFLAG[i];
+            }
 
             // 起動時のファイル
             URskip = 1;

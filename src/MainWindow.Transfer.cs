@@ -244,7 +244,6 @@ namespace RalleRia
             ralleria.Focus();
             if (!ReadyUSB_Pro())
             {
-                usbAble = false;
                 return;
             }
             new System.Threading.Tasks.Task(() => { Read_Pro(); }).Start();
