@@ -282,8 +282,8 @@ namespace SiOXProgrammer.Forms
                     }
 
                     // PRG column 6 is the on-delay setting. Values up to 60000 are multiplied by
-                    // 10 and compared with counter. 0xfc00 and 0xfc01 select SET_TIMER1 and
-                    // SET_TIMER2 instead.
+                    // 10 and compared with counter. 0xfe00 and 0xfe01 (T1 and T2, as the editor
+                    // writes them) select SET_TIMER1 and SET_TIMER2 instead.
                     Message = PRG[aaa, 6];
 
                     /*   プログラム始まり   */
@@ -813,14 +813,14 @@ namespace SiOXProgrammer.Forms
                                         by = PRG[aaa, 8];
                                         // The delay is compared in tenths, for example setting 5
                                         // needs counter1 to reach 50. A value between 60001 and
-                                        // 0xfbff, or above 0xfc01, never fires.
+                                        // 0xfdff, or above 0xfe01, never fires.
                                         if (counter1[aaa] >= (by * 10))
                                         {
                                             c = 1;
                                             CNT_ENA[aaa] = 0;
                                         }
                                     }
-                                    else if (PRG[aaa, 8] == 0xfc00)
+                                    else if (PRG[aaa, 8] == 0xfe00)
                                     {
                                         if (counter1[aaa] >= SET_TIMER1)
                                         {
@@ -828,7 +828,7 @@ namespace SiOXProgrammer.Forms
                                             CNT_ENA[aaa] = 0;
                                         }
                                     }
-                                    else if (PRG[aaa, 8] == 0xfc01)
+                                    else if (PRG[aaa, 8] == 0xfe01)
                                     {
                                         if (counter1[aaa] >= SET_TIMER2)
                                         {
@@ -979,7 +979,7 @@ namespace SiOXProgrammer.Forms
                                                 c = 0;
                                             }
                                         }
-                                        else if (PRG[aaa, 11] == 0xfc00)
+                                        else if (PRG[aaa, 11] == 0xfe00)
                                         {
                                             if (counter1[aaa] >= SET_TIMER1)
                                             {
@@ -991,7 +991,7 @@ namespace SiOXProgrammer.Forms
                                                 c = 0;
                                             }
                                         }
-                                        else if (PRG[aaa, 11] == 0xfc01)
+                                        else if (PRG[aaa, 11] == 0xfe01)
                                         {
                                             if (counter1[aaa] >= SET_TIMER2)
                                             {
@@ -1113,7 +1113,7 @@ namespace SiOXProgrammer.Forms
                                             CNT_ENA[aaa] = 0;
                                         }
                                     }
-                                    else if (PRG[aaa, 11] == 0xfc00)
+                                    else if (PRG[aaa, 11] == 0xfe00)
                                     {
                                         if (counter1[aaa] >= SET_TIMER1)
                                         {
@@ -1121,7 +1121,7 @@ namespace SiOXProgrammer.Forms
                                             CNT_ENA[aaa] = 0;
                                         }
                                     }
-                                    else if (PRG[aaa, 11] == 0xfc01)
+                                    else if (PRG[aaa, 11] == 0xfe01)
                                     {
                                         if (counter1[aaa] >= SET_TIMER2)
                                         {
@@ -1249,14 +1249,14 @@ namespace SiOXProgrammer.Forms
                                                 c = 1;
                                             }
                                         }
-                                        else if (PRG[aaa, 11] == 0xfc00)
+                                        else if (PRG[aaa, 11] == 0xfe00)
                                         {
                                             if (counter1[aaa] >= SET_TIMER1)
                                             {
                                                 c = 1;
                                             }
                                         }
-                                        else if (PRG[aaa, 11] == 0xfc01)
+                                        else if (PRG[aaa, 11] == 0xfe01)
                                         {
                                             if (counter1[aaa] >= SET_TIMER2)
                                             {
@@ -1379,7 +1379,7 @@ namespace SiOXProgrammer.Forms
                             }
                         }
                         else
-                            if (Message == 0xfc00)
+                            if (Message == 0xfe00)
                             {
                                 if (counter[aaa] >= SET_TIMER1)
                                 {
@@ -1391,7 +1391,7 @@ namespace SiOXProgrammer.Forms
                                 }
                             }
                             else
-                                if (Message == 0xfc01)
+                                if (Message == 0xfe01)
                                 {
                                     if (counter[aaa] >= SET_TIMER2)
                                     {
@@ -1440,7 +1440,7 @@ namespace SiOXProgrammer.Forms
                                 }
 
                             }
-                            else if (Message == 0xfc00)
+                            else if (Message == 0xfe00)
                             {
                                 if (counter[aaa] >= SET_TIMER1)
                                 {
@@ -1451,7 +1451,7 @@ namespace SiOXProgrammer.Forms
                                     CNT_ENA[aaa] = 0;
                                 }
                             }
-                            else if (Message == 0xfc01)
+                            else if (Message == 0xfe01)
                             {
                                 if (counter[aaa] >= SET_TIMER2)
                                 {
