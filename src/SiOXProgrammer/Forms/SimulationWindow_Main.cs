@@ -556,9 +556,9 @@ namespace SiOXProgrammer.Forms
                 temp = 0;
                 for (int i = 0; i < tmpOnBitData.Length; i++)
                 {
-                    // Only the low 4 bits of each byte are used, so the 8 bytes fill 32 old multi
-                    // ON entries in order. For example, byte 1 bit 2 becomes entry 6.
-                    for (int j = 0; j < 4; j++)
+                    // All 8 bits of each byte are used, so the 8 bytes fill the 64 old multi ON
+                    // entries in order, bit n as entry n (the bit CB_State gives old multi n + 1).
+                    for (int j = 0; j < 8; j++)
                     {
                         if (0 < (tmpOnBitData[i] & (1 << j)))
                         {
@@ -585,7 +585,7 @@ namespace SiOXProgrammer.Forms
                 temp = 0;
                 for (int i = 0; i < tmpOffBitData.Length; i++)
                 {
-                    for (int j = 0; j < 4; j++)
+                    for (int j = 0; j < 8; j++)
                     {
                         if (0 < (tmpOffBitData[i] & (1 << j)))
                         {
