@@ -94,6 +94,10 @@ namespace RalleRia.Forms
         /// Static and replaced by each new window; every lamp and panel binds into it.
         /// </summary>
         public static MonitorData m_MonitorData;
+        /// <summary>
+        /// MonitorPalette_Show_btn で開いたパレット。ランプの IO_Button のクリックでここに加える (開くまで null)
+        /// </summary>
+        public MonitorPaletteWindow MonitorPaletteWin { get; private set; }
 
         public object LockTest
         {
@@ -2271,9 +2275,18 @@ namespace RalleRia.Forms
             }
         }
 
+        /// <summary>
+        /// パレットを表示する。閉じても隠れるだけなので、この画面では一つを表示し直す。
+        /// IOList はパレットの行と対なので、新しいパレットでは空から始める。
+        /// </summary>
         private void MonitorPalette_Show_btn_Click(object sender, RoutedEventArgs e)
         {
-
+            if (MonitorPaletteWin == null)
+            {
+                MonitorPaletteWindow.IOList.Clear();
+                MonitorPaletteWin = new MonitorPaletteWindow() { Owner = this };
+            }
+            MonitorPaletteWin.Show();
         }
 
         /// <summary>

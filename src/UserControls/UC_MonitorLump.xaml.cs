@@ -104,8 +104,22 @@ namespace RalleRia.UserControls
         {          
         }
 
+        /// <summary>
+        /// モニタ画面のパレットが開いていれば、このランプ (名前と状態) を一度だけパレットに加える
+        /// </summary>
         private void MonitorPalette_Add_Click(object sender, RoutedEventArgs e)
         {
+            _MonitorPaletteWin = MonitorWin?.MonitorPaletteWin;
+            string name = IO_label + IO_Button.Content;
+            if (_MonitorPaletteWin == null || Forms.MonitorPaletteWindow.IOList.Contains(name))
+                return;
+            UC_MonitorPalette palette = new UC_MonitorPalette();
+            palette.MonitorPaletteWin = _MonitorPaletteWin;
+            palette.IO_name = name;
+            ((MonitorPaletteIONameData)palette.IO_Name_Text.DataContext).IO_name = name;
+            palette.IO_Lump_CheckBox.DataContext = IO_Lump.DataContext;
+            _MonitorPaletteWin.MonitorPalette_ListBox.Items.Add(palette);
+            Forms.MonitorPaletteWindow.IOList.Add(name);
         }
 
         /// <summary>

@@ -49,8 +49,14 @@ namespace RalleRia.UserControls
             this.IO_Name_Text.DataContext = new MonitorPaletteIONameData(this.IO_name);
         }
 
+        /// <summary>
+        /// この行をパレットから外す (IOList の同じ位置も)
+        /// </summary>
         private void Cross_btn_Click(object sender, RoutedEventArgs e)
         {
+            int index = MonitorPaletteWin.MonitorPalette_ListBox.Items.IndexOf(this);
+            MonitorPaletteWin.MonitorPalette_ListBox.Items.RemoveAt(index);
+            MonitorPaletteWindow.IOList.RemoveAt(index);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
