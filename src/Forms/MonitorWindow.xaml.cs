@@ -3741,6 +3741,8 @@ namespace RalleRia.Forms
             // IsConnect refreshes g_ControllerType, which every count below depends on.
             if (!IsConnect())
             {
+                // The handle opened just above is closed here, as usbAble now says.
+                Common.ctrlUsbDevice.CloseDeviceHandle();
                 usbAble = false;
                 Monitor_CheckBox.IsChecked = false;
                 return false;
