@@ -29,6 +29,21 @@ namespace RalleRia.Tests
         }
 
         [Fact]
+        public void ForcedFlagOfAnN3UnitShowsInTheMonitorState()
+        {
+            // The monitor's forced output of FLAG49 on a type 7 unit: 0Wf, then the 0CA state poll
+            // (line 0: 4 IN, 4 OUT, then 4 flags per digit) shows it. The flag form needs no monitor data.
+            var ctrl = Opened();
+            Assert.True(ctrl.Read_0RV());
+            List<string> lines;
+
+            Assert.True(ctrl.Send_ForcedOutput(Common.Signal_Type.Flag, 48, 1, null));
+            Assert.True(ctrl.StartSend_USB_N3ForMonitor("0CA\r\n", Common.D_SEND_LENGTH, out lines));
+
+            Assert.Equal('1', lines[0][8 + 48 / 4]);
+        }
+
+        [Fact]
         public void ReadBeforeReadyFailsAsNotOpen()
         {
             var ctrl = new CtrlUsbDevice();
