@@ -1,7 +1,7 @@
 // Stand-in for the controller device (the unit at the other end of the USB cable), so that the
 // program's USB code runs without one. It is not the real controller and runs no program: it
 // keeps what the write commands send and answers the reads with it; what was never written reads
-// as the empty start state (default rows, zeros, all signals off). Formats: notes/protocol.md.
+// as the empty start state (default rows and multis, zeros, all signals off). Formats: notes/protocol.md.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -96,6 +96,8 @@ namespace RalleRia
                         n = Hex(arg, 0, 2);
                         return n >= 1 && n <= rows.Length ? req.Substring(0, 5) + Row(n - 1) : req;
                     case "0CP": return ProgramLines();
+                    case "0CB": return BulkLines(true);
+                    case "0Cb": return BulkLines(false);
 
                     // マルチ (0WH/0RH 旧、0Wl/0Rl・0We/0Re 新)
                     case "0WH":
@@ -111,8 +113,7 @@ namespace RalleRia
                         {
                             return req;
                         }
-                        return req.Substring(0, 5) + Kept(cmd.Substring(2) + n.ToString("X2"),
-                            new string('0', cmd != "0RH" ? Common.D_BIT_Default.Length : N3 ? Common.D_OLDBIT_Default.Length : 21));
+                        return req.Substring(0, 5) + Multi(cmd.Substring(2), n);
 
                     // 名前、タイマ、ネットワーク、メモ
                     case "0WN": kept["N"] = arg; return cmd;
@@ -198,6 +199,63 @@ namespace RalleRia
                 lines[k] = enable.Substring(k * per, Math.Min(per, enable.Length - k * per));
             }
             return Lines(0, 0, lines);
+        }
+
+        /// <summary>
+        /// 0CB (N3: 272行分と新マルチ64個) / 0Cb (64行分と旧マルチ16個): 有効の文字を62文字ずつ、
+        /// 行データを 62文字と 58文字 (続きがあれば +4文字) の交互に。続いてマルチ:
+        /// 0CB は AND/OR を32個ずつ、本体の62文字を1個1行、残りの10文字を6個ずつ。
+        /// 0Cb は AND/OR 16個 + 1個目の本体20文字、残りの本体を3個ずつ
+        /// </summary>
+        private string BulkLines(bool n3)
+        {
+            string enable = "", records = "", heads = "", bodies = "", tails = "";
+            for (int i = 0; i < (n3 ? rows.Length : Common.D_IO_NUM_DEFAULT); i++)
+            {
+                enable += Row(i).Substring(0, 1);
+                records += Row(i).Substring(1);
+            }
+            List<string> lines = Cut(enable, 62);
+            for (int k = 0, pos = 0, w = 0; pos < records.Length; k++, pos += w)
+            {
+                w = Math.Min(k % 2 == 0 ? 62 : 58, records.Length - pos);
+                lines.Add(records.Substring(pos, w) + (k % 2 == 1 && pos + w < records.Length ? "0000" : ""));
+            }
+            for (int n = 1; n <= (n3 ? Common.D_BIT_NUM : Common.D_BIT_NUM_DEFAULT); n++)
+            {
+                string multi = Multi(n3 ? "l" : "H", n);
+                heads += multi[0];
+                bodies += multi.Substring(1, n3 ? 62 : 20);
+                tails += multi.Substring(n3 ? 63 : 21);
+            }
+            if (n3)
+            {
+                lines.AddRange(Cut(heads, 32));
+                lines.AddRange(Cut(bodies, 62));
+                lines.AddRange(Cut(tails, 60));
+            }
+            else
+            {
+                lines.Add(heads + bodies.Substring(0, 20));
+                lines.AddRange(Cut(bodies.Substring(20), 60));
+            }
+            return Lines(0, 0, lines.ToArray());
+        }
+
+        /// <summary>マルチ n (1から) の書かれた文字列 (kind: H 旧、l 新、e ON/OFF)。書かれていなければプログラムの初期値</summary>
+        private string Multi(string kind, int n)
+        {
+            return Kept(kind + n.ToString("X2"), kind != "H" ? Common.D_BIT_Default : Common.D_OLDBIT_Default.Substring(0, N3 ? Common.D_OLDBIT_Default.Length : 21));
+        }
+
+        private static List<string> Cut(string text, int width)
+        {
+            List<string> lines = new List<string>();
+            for (int pos = 0; pos < text.Length; pos += width)
+            {
+                lines.Add(text.Substring(pos, Math.Min(width, text.Length - pos)));
+            }
+            return lines;
         }
 
         /// <summary>複数行の応答: head の各行、続いて 0 の値 slots 個ずつの表を blocks 回</summary>

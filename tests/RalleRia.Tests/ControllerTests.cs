@@ -6,6 +6,7 @@ using Xunit;
 namespace RalleRia.Tests
 {
     /// <summary>CtrlUsbDevice against the stand-in controller behind stubs/WinUsbDevice.</summary>
+    [Collection("Controller")]
     public class ControllerTests
     {
         private static CtrlUsbDevice Opened()
