@@ -276,14 +276,17 @@ namespace RalleRia
                 m_CommonData.Progress = 0;
 
                 bool n3 = Common.g_ControllerType >= 5 || (Common.g_ControllerType == 4 && Common.g_Version >= 370);
-                bool multi = Common._class.WinComu_cbox4_Check && !Common.D_COMMAND_TYPE1.Contains(Common.g_ControllerTypeABC);
+                bool type1 = Common.D_COMMAND_TYPE1.Contains(Common.g_ControllerTypeABC);
+                bool multi = Common._class.WinComu_cbox4_Check && !type1;
                 List<ProgramData> rows = new List<ProgramData>();
                 List<string> bulkMulti = new List<string>(), oldMulti = new List<string>(), onoff = new List<string>(), memos = new List<string>();
                 string ctName = m_CommonData.paramateData.txtCtName;
                 bool ok = true;
                 if (Common._class.WinComu_cbox1_Check || multi)
                 {
-                    ok = n3 ? ReadData_USB_N3_ALL(rows, m_CommonData.paramateData, out bulkMulti)
+                    // コマンド体系1の行は状態が2桁 (38文字) で一括読込みの40文字の行にならないので、1行ずつ (0RD) 読む
+                    ok = type1 ? ReadData_USB(rows, m_CommonData.paramateData)
+                       : n3 ? ReadData_USB_N3_ALL(rows, m_CommonData.paramateData, out bulkMulti)
                             : ReadData_USB_ALL(rows, m_CommonData.paramateData, out bulkMulti);
                 }
                 m_CommonData.Progress = 40;
@@ -317,10 +320,13 @@ namespace RalleRia
                             DataIn(i < Common.OUT_NUM ? m_CommonData.programData_OUT[i] : m_CommonData.programData_FLAG[i - Common.OUT_NUM], rows[i]);
                         }
                     }
-                    // 新マルチは 0CB、拡張なしの旧マルチは 0Cb の後ろにある
-                    ReadMultiIn(n3 ? oldMulti : bulkMulti, Common.g_0RH_List, Common.D_OLDBIT_Default, CheckToCommand_0RH_Reverse);
-                    ReadMultiIn(n3 ? bulkMulti : new List<string>(), Common.g_0Rl_List, Common.D_BIT_Default, CheckToCommand_0Rl_Reverse);
-                    ReadMultiIn(onoff, Common.g_0Re_List, Common.D_BIT_ONOFF_Default, CheckToCommand_0Re_Reverse);
+                    // 新マルチは 0CB、拡張なしの旧マルチは 0Cb の後ろにある (プログラムだけを選んでも読んでいるので、選ばれたときだけ入れる)
+                    if (multi)
+                    {
+                        ReadMultiIn(n3 ? oldMulti : bulkMulti, Common.g_0RH_List, Common.D_OLDBIT_Default, CheckToCommand_0RH_Reverse);
+                        ReadMultiIn(n3 ? bulkMulti : new List<string>(), Common.g_0Rl_List, Common.D_BIT_Default, CheckToCommand_0Rl_Reverse);
+                        ReadMultiIn(onoff, Common.g_0Re_List, Common.D_BIT_ONOFF_Default, CheckToCommand_0Re_Reverse);
+                    }
                     m_CommonData.paramateData.txtCtName = ctName;
                     SignalItem[][] memoSignals = { m_CommonData.signalIN, m_CommonData.signalOUT, m_CommonData.signalFLAG,
                                                    m_CommonData.signalOldMulti, m_CommonData.signalEther, m_CommonData.signalNewMulti };
