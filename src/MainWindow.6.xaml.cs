@@ -1006,7 +1006,7 @@ namespace RalleRia
                             dataCnt++;
 
                             // Reaching the last entry forces the counter to 3, which ends the
-                            // inner loop and prints whatever has been collected.
+                            // inner loop and prints whatever has been collected, if anything.
                             if (dataCnt >= Common.NEWMULTI_NUM)
                             {
                                 counter = 3;
@@ -1015,7 +1015,7 @@ namespace RalleRia
                         } while (counter < 3);
 
 
-                        if (counter >= 3)
+                        if ((counter >= 3) && (uGrid_Flag.Children.Count > 0))
                         {
                             Viewbox viewbox = new Viewbox();
 
@@ -1175,7 +1175,7 @@ namespace RalleRia
                         } while (counter < 3);
 
 
-                        if (counter >= 3)
+                        if ((counter >= 3) && (uGrid_Flag.Children.Count > 0))
                         {
                             Viewbox viewbox = new Viewbox();
 
