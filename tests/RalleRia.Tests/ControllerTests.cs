@@ -52,6 +52,18 @@ namespace RalleRia.Tests
         }
 
         [Fact]
+        public void RequestTheUnitLeavesUnansweredFailsAsTimeoutWithOneLineForTheMessage()
+        {
+            var ctrl = Opened();
+            List<string> lines;
+
+            // 行末 (CRLF) のない要求には代役は答えない
+            Assert.False(ctrl.StartSend_USB_N3("0CB", Common.D_SEND_LENGTH, out lines));
+            Assert.Equal(9, Common.g_ErrorNo);
+            Assert.Single(lines);
+        }
+
+        [Fact]
         public void UnknownCommandGivesTheErrorReply()
         {
             var ctrl = Opened();
