@@ -6,6 +6,7 @@ using Xunit;
 namespace RalleRia.Tests
 {
     /// <summary>CtrlUsbDevice against the stand-in controller behind stubs/WinUsbDevice.</summary>
+    [Collection("Controller")]
     public class ControllerTests
     {
         private static CtrlUsbDevice Opened()
@@ -62,6 +63,18 @@ namespace RalleRia.Tests
 
             Assert.False(ctrl.StartSend_USB_N3("0CP\r\n", Common.D_SEND_LENGTH, out lines));
             Assert.Equal(11, Common.g_ErrorNo);
+            Assert.Single(lines);
+        }
+
+        [Fact]
+        public void RequestTheUnitLeavesUnansweredFailsAsTimeoutWithOneLineForTheMessage()
+        {
+            var ctrl = Opened();
+            List<string> lines;
+
+            // 行末 (CRLF) のない要求には代役は答えない
+            Assert.False(ctrl.StartSend_USB_N3("0CB", Common.D_SEND_LENGTH, out lines));
+            Assert.Equal(9, Common.g_ErrorNo);
             Assert.Single(lines);
         }
 
