@@ -6,9 +6,9 @@ namespace RalleRia
     public partial class Frmbar : Form
     {
         #region 変数定義
-        private FrmMain m_pParent;  //親フォーム
+        private Form m_pParent;  //親フォーム
 
-        public FrmMain frmMain
+        public Form frmMain
         {
             get { return this.m_pParent; }
             set { this.m_pParent = value; }
