@@ -92,6 +92,16 @@ namespace RalleRia
         } = "";
 
         /// <summary>
+        /// DataGet の戻り値の添字: ReadData1 が先頭 49 文字、ReadData3 がその後の 24 文字
+        /// </summary>
+        enum ReadData
+        {
+            ReadData1,
+            ReadData2,
+            ReadData3,
+        }
+
+        /// <summary>
         /// Slot positions in the first segment of DisplayDataEdit after splitting. Slot 0 is the
         /// lead character, 1–2 are IN bytes, 3–4 OUT bytes, and 5–24 flag bytes. Each FLAGDataN is
         /// the byte holding flags N to N+7. Num (25) sizes the array.

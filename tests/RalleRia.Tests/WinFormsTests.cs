@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using RalleRia;
@@ -18,6 +19,41 @@ namespace RalleRia.Tests
                 Assert.Contains("45%", texts);
                 Assert.Contains("Writing...", texts);
                 Assert.NotNull(bar.Icon);
+            }
+        }
+
+        static List<string> Memos(int n) => Enumerable.Repeat("", n).ToList();
+
+        [Fact]
+        public void OldBitSetting_Load_ShowsBitsThatCheckToCommandWritesBack()
+        {
+            // Lead AND/OR character, IN 05 80, OUT 01 02, FLAG1-8 FF, FLAG9-16 01, rest zero
+            string bits = "05800102FF01" + new string('0', 60);
+            using (var box = new OldBitSetting { IN_NumEdit = 16, OUT_NumEdit = 16, FLAG_NumEdit = 32,
+                INMemoEdit = Memos(16), OUTMemoEdit = Memos(16), FLAGMemoEdit = Memos(32), DisplayDataEdit = "1" + bits })
+            {
+                box.CreateControl();
+                Assert.True(box.checkGet("CheckBoxIn", "16").Checked);
+                Assert.False(box.checkGet("CheckBoxIn", "02").Checked);
+                Assert.Equal(bits, box.CheckToCommand());
+            }
+        }
+
+        [Fact]
+        public void BitSetting_Load_ShowsBitsAndOnOffThatItWritesBack()
+        {
+            string bits = "05800102FF01" + new string('0', 60);
+            string onOff = "0100000080" + new string('0', 62);
+            using (var box = new BitSetting { IN_NumEdit = 16, OUT_NumEdit = 16, FLAG_NumEdit = 32,
+                INMemoEdit = Memos(16), OUTMemoEdit = Memos(16), FLAGMemoEdit = Memos(32),
+                DisplayDataEdit = "1" + bits, DisplayONOFFEdit = onOff })
+            {
+                box.CreateControl();
+                Assert.True(box.checkGet("CheckBoxFlg", "009").Checked);
+                Assert.Equal(0, box.comboGet("ComboBoxIn", "01").SelectedIndex);
+                Assert.Equal(1, box.comboGet("ComboBoxIn", "02").SelectedIndex);
+                Assert.Equal(bits, box.CheckToCommand());
+                Assert.Equal(onOff, box.ComboToCommand());
             }
         }
     }
