@@ -56,5 +56,33 @@ namespace RalleRia.Tests
                 Assert.Equal(onOff, box.ComboToCommand());
             }
         }
+
+        [Fact]
+        public void BitSearch_MarksSearchedBoxAndSavesWithAndPrefix()
+        {
+            string bits = "05800102FF01" + new string('0', 60);
+            using (var box = new BitSearch { IN_NumEdit = 16, OUT_NumEdit = 16, FLAG_NumEdit = 32, SearchKindEdit = "FLAG", NumberEdit = 9,
+                INMemoEdit = Memos(16), OUTMemoEdit = Memos(16), FLAGMemoEdit = Memos(32), DisplayDataEdit = "2" + bits })
+            {
+                box.CreateControl();
+                Assert.Equal(System.Drawing.Color.Yellow, box.checkGet("CheckBoxFlg", "009").BackColor);
+                Assert.Equal("1" + bits, box.SaveDatamake());
+            }
+        }
+
+        [Fact]
+        public void NewBitSearch_MarksSearchedBoxAndSavesBitsAndOnOff()
+        {
+            string bits = "05800102FF01" + new string('0', 60);
+            string onOff = "0100000080" + new string('0', 62);
+            using (var box = new NewBitSearch { IN_NumEdit = 16, OUT_NumEdit = 16, FLAG_NumEdit = 32, SearchKindEdit = "OUT", NumberEdit = 2,
+                INMemoEdit = Memos(16), OUTMemoEdit = Memos(16), FLAGMemoEdit = Memos(32), DisplayDataEdit = "1" + bits, DisplayONOFFEdit = onOff })
+            {
+                box.CreateControl();
+                Assert.Equal(System.Drawing.Color.Yellow, box.checkGet("CheckBoxOut", "02").BackColor);
+                Assert.Equal("1" + bits, box.SaveDatamake());
+                Assert.Equal(onOff, box.OnOffSaveDatamake());
+            }
+        }
     }
 }
