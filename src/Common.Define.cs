@@ -477,5 +477,13 @@ namespace RalleRia
         {
         }
         #endregion
+
+        #region Windows Forms の画面だけが使うもの
+        /// <summary>言語ファイルから読んだ文言 (キーはメッセージ番号 int)。言語ファイルがないので空</summary>
+        public static Hashtable g_SelectGengoData = new Hashtable();
+
+        /// <summary>開いている簡易モニタ (多条件番号 - 1 の位置、閉じたものは null)</summary>
+        public static List<FrmCheckMonitor> frmCheckMonitor = new List<FrmCheckMonitor>();
+        #endregion
     }
 }

@@ -4,6 +4,10 @@ using System.Windows.Forms;
 using RalleRia;
 using Xunit;
 
+// FrmCheckMonitor's test sets an entry of Common.g_0RH_List, which the project file test writes and
+// compares: no two tests run at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RalleRia.Tests
 {
     public class WinFormsTests
@@ -82,6 +86,37 @@ namespace RalleRia.Tests
                 Assert.Equal(System.Drawing.Color.Yellow, box.checkGet("CheckBoxOut", "02").BackColor);
                 Assert.Equal("1" + bits, box.SaveDatamake());
                 Assert.Equal(onOff, box.OnOffSaveDatamake());
+            }
+        }
+
+        [Fact]
+        public void FrmCheckMonitor_Load_LabelsTheInputsOutputsAndFlagsOfItsCondition()
+        {
+            foreach (int n in new[] { 905, 907, 908, 1001, 1002, 1007, 4800, 4801, 4802 }) Common.g_SelectGengoData[n] = "T" + n + ":";
+            while (Common.frmCheckMonitor.Count < Common.D_BIT_NUM) Common.frmCheckMonitor.Add(null);
+            string saved = Common.g_0RH_List[63];
+            // IN1, IN3, IN16; OUT2; FLAG9
+            Common.g_0RH_List[63] = "1" + "0580" + "0200" + "0001" + new string('0', 128);
+            try
+            {
+                var inNames = Memos(16);
+                inNames[2] = "door";
+                var checkNames = Memos(64);
+                checkNames[63] = "guard";
+                using (var frm = new FrmCheckMonitor { OutNo = 64, InName = inNames, OutName = Memos(16), FlgName = Memos(256), CheckName = checkNames })
+                {
+                    frm.Show();
+                    Assert.Equal("T905:64(guard)", frm.Text);
+                    Assert.Equal("T4802:3 door", frm.Controls.Find("lblIn3", true).Single().Text);
+                    Assert.Equal(3, frm.Controls.Find("lblIn1", true).Length + frm.Controls.Find("lblIn16", true).Length + frm.Controls.Find("lblOut2", true).Length);
+                    Assert.Equal("T4801:9", frm.Controls.Find("lblFlg9", true).Single().Text);
+                    Assert.Empty(frm.Controls.Find("lblIn2", true));
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                Common.g_0RH_List[63] = saved;
             }
         }
     }
