@@ -484,6 +484,20 @@ namespace RalleRia
 
         /// <summary>開いている簡易モニタ (多条件番号 - 1 の位置、閉じたものは null)</summary>
         public static List<FrmCheckMonitor> frmCheckMonitor = new List<FrmCheckMonitor>();
+
+        /// <summary>
+        /// 入力ボックスの右クリックメニューの選択 [1段目, 2段目, 3段目] からコマンドへの変換表 (場所ごと)。
+        /// "コマンド:予備コマンド" の形。言語ファイルから作る表なので、ここでは未設定
+        /// </summary>
+        public static string[,,] g_Con11Henkan, g_Con12Henkan, g_Con13Henkan, g_Con21Henkan, g_Con31Henkan,
+            g_Con41Henkan, g_Con42Henkan, g_Con43Henkan, g_Con51Henkan;
+
+        /// <summary>右クリックメニューを開いた入力ボックスと、その中の枠の名前 ("lblCond01_01_G" など)</summary>
+        public static System.Windows.Forms.Control contextMenuSourceControl;
+        public static string contextMenuSourceint = "";
+
+        /// <summary>右クリックメニューで選ばれた3段目の位置</summary>
+        public static int m_nSelectedIndex;
         #endregion
     }
 }

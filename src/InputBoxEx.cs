@@ -1645,14 +1645,14 @@ namespace RalleRia
                         // these are boxes 14, 19 and 20.
                         if (item.value.Width > 0)
                         {
-                            Pen pen4 = new Pen(showData.m_BoxBorderColor[item.index], 1);
+                            System.Drawing.Pen pen4 = new System.Drawing.Pen(showData.m_BoxBorderColor[item.index], 1);
                             // On an unchecked line every visible border takes the dimmed colour
                             // passed in. Transparent borders stay invisible.
                             if (!chkEnable.Checked)
                             {
                                 if (showData.m_BoxBorderColor[item.index] != Color.Transparent)
                                 {
-                                    pen4 = new Pen(Brushes, 1);
+                                    pen4 = new System.Drawing.Pen(Brushes, 1);
                                 }
                             }
                             // The border starts 1 pixel left of and above the box and ends on its
@@ -1717,7 +1717,7 @@ namespace RalleRia
             }
 
         }
-        private void DrawRoundRectangle(Graphics g, float x, float y, float w, float h, float r, Pen pen)
+        private void DrawRoundRectangle(Graphics g, float x, float y, float w, float h, float r, System.Drawing.Pen pen)
         {
             // 0.5522847 × r is the standard control-point offset for a cubic Bézier that
             // approximates a quarter circle of radius r. With r = 3 the offset is about 1.66.
@@ -2217,7 +2217,7 @@ namespace RalleRia
 
         private void InputBoxEx_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            ((FrmMain)this.FindForm()).nOut = m_nOutNo;
+            ((dynamic)this.FindForm()).nOut = m_nOutNo;
             this.Focus();
         }
 
@@ -2998,7 +2998,7 @@ namespace RalleRia
         {
             inputPictureBox1.Focus();
             this.Invalidate();
-            ((FrmMain)this.FindForm()).nOut = m_nOutNo;
+            ((dynamic)this.FindForm()).nOut = m_nOutNo;
 
             // A right click raises this control's own MouseDown event.
             if (e.Button == MouseButtons.Right)

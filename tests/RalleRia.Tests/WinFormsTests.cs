@@ -119,5 +119,21 @@ namespace RalleRia.Tests
                 Common.g_0RH_List[63] = saved;
             }
         }
+
+        [Fact]
+        public void InputBoxEx_Data2_CopiesTheRowAndKeepsItsCountAndOffTime()
+        {
+            using (var box = new InputBoxEx { strOutNo = "05" })
+            {
+                box.Data2 = new InputBoxEx.TransferData { strOutNo = "09", strCondition1_1 = "0101", strStatus = "000D", strPeriod2 = "FF00", strEnable = "1" };
+                InputBoxEx.TransferData back = box.Data2;
+                Assert.Equal("05", back.strOutNo);
+                Assert.Equal("0101", back.strCondition1_1);
+                Assert.Equal("000D", back.strStatus);
+                Assert.Equal("1", back.strEnable);
+                Assert.Equal("3", box.InputBoxDataAll_PeriodSave.strStatusCount);
+                Assert.Equal("FF00", box.InputBoxDataAll_PeriodSave.strPeriod2);
+            }
+        }
     }
 }
