@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using RalleRia;
@@ -134,6 +135,35 @@ namespace RalleRia.Tests
                 Assert.Equal("3", box.InputBoxDataAll_PeriodSave.strStatusCount);
                 Assert.Equal("FF00", box.InputBoxDataAll_PeriodSave.strPeriod2);
             }
+        }
+
+        [Fact]
+        public void DecideColorData_ColoursOnInputsRedAndOnOutputsAndFlagsGreen()
+        {
+            var io = new InfomationOfIO();
+            io.nInEdit[1] = 0x05;   // IN9, IN11
+            io.nOutEdit[0] = 0x02;  // OUT2
+            io.nFlgEdit[2] = 0x04;  // FLAG19: row 1, column 2 of the 16-wide grid
+            var colours = new DecideColorData { IOInfoSet = io, ColorDataSet = new ColorDataForMonitor() }.Decide();
+            Assert.Equal(new[] { Color.Red, Color.Gray, Color.Red }, colours.m_Color_InGet.Skip(8).Take(3));
+            Assert.Equal(Color.LightGreen, colours.m_Color_OutGet[1]);
+            Assert.Equal(Color.Gray, colours.m_Color_OutGet[0]);
+            Assert.Equal(Color.LightGreen, colours.m_Color_FlgGet[1, 2]);
+        }
+
+        [Fact]
+        public void MonitorPositions_OutputsAlignWithInputsAndCheckMonitorRowsWrapAtSixteen()
+        {
+            var monitor = new PositionDataForMonitor();
+            Assert.Equal(monitor.m_rtCtrls_InGet[1].X, monitor.m_rtCtrls_Out_FlagGet[1].X);
+            Assert.Equal(monitor.m_rtCtrls_Out_FlagGet[1].Right + 1, monitor.MerginGet[1].X);
+
+            // FLAG1-18 used: the 17th starts a new row at X 0
+            var flags = new PositionDataOfFLAGForCheckMonitor { CheckDataSet = "1" + "00000000" + "FFFF03" + new string('0', 122) };
+            flags.FLAGDisplaySetting();
+            flags.FLAGPositionDataMake();
+            Assert.Equal(Enumerable.Range(0, 18), flags.UsedFLAGGet);
+            Assert.Equal(new[] { 0, 77, 0 }, new[] { 0, 1, 16 }.Select(i => flags.FLAGrectanglesGet[i].X));
         }
     }
 }
