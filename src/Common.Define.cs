@@ -107,8 +107,8 @@ namespace RalleRia
         public static string D_OLDBIT_Default = "1" + new string('0', 136);
         /// <summary>新マルチ (0Rl) の初期値: AND/OR 1桁 (1 = AND) + IN 4桁 + OUT 4桁 + FLAG 64桁</summary>
         public static string D_BIT_Default = "1" + new string('0', 72);
-        /// <summary>新マルチ ON/OFF (0Re) の初期値: IN 4桁 + OUT 4桁 + FLAG 64桁 (ビット 1 = OFF)</summary>
-        public static string D_BIT_ONOFF_Default = new string('0', 72);
+        /// <summary>新マルチ ON/OFF (0Re) の初期値: IN 4桁 + OUT 4桁 + FLAG 64桁 (ビット 1 = ON、すべて ON)</summary>
+        public static string D_BIT_ONOFF_Default = new string('F', 72);
 
         public static int D_DEF_IPAdress1 = 192;
         public static int D_DEF_IPAdress2 = 168;

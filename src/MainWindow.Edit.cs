@@ -179,7 +179,7 @@ namespace RalleRia
             return MultiToCommand(m_CommonData.newMultiData[i], true, d => d.check == "1");
         }
 
-        /// <summary>新マルチ i: IN + OUT + FLAG の ON/OFF (ビット 1 = OFF)</summary>
+        /// <summary>新マルチ i: IN + OUT + FLAG の ON/OFF (onoff 0 = ON がビット 1)</summary>
         public static string CheckToCommand_0Re(int i)
         {
             return MultiToCommand(m_CommonData.newMultiData[i], false, d => d.onoff != 1);

@@ -352,6 +352,13 @@ namespace RalleRia
 					}
 					else
 					{
+						// The lists are filled afresh from this read.
+						Common.g_arrInComment.Clear();
+						Common.g_arrOutComment.Clear();
+						Common.g_arrFlgComment.Clear();
+						Common.g_arrOldBitComment.Clear();
+						Common.g_arrEtherComment.Clear();
+						Common.g_arrBitComment.Clear();
 						int MaxComentCount = 0;
 						int i = 0;
 						// ReadMemoData is one flat list in the order IN, OUT, internal flag, bit,

@@ -245,7 +245,9 @@ namespace RalleRia
         /// <summary>マルチ n (1から) の書かれた文字列 (kind: H 旧、l 新、e ON/OFF)。書かれていなければプログラムの初期値</summary>
         private string Multi(string kind, int n)
         {
-            return Kept(kind + n.ToString("X2"), kind != "H" ? Common.D_BIT_Default : Common.D_OLDBIT_Default.Substring(0, N3 ? Common.D_OLDBIT_Default.Length : 21));
+            return Kept(kind + n.ToString("X2"), kind == "l" ? Common.D_BIT_Default
+                : kind == "e" ? Common.D_BIT_Default.Substring(0, 1) + Common.D_BIT_ONOFF_Default
+                : Common.D_OLDBIT_Default.Substring(0, N3 ? Common.D_OLDBIT_Default.Length : 21));
         }
 
         private static List<string> Cut(string text, int width)

@@ -214,7 +214,7 @@ namespace RalleRia.UserControls
 
 			int strRadio = 0;
 
-			// Only index 0 (OFF) and 1 (ON) are applied; no selection (-1) returns without change.
+			// Only index 0 (ON, onoff 0) and 1 (OFF, onoff 1) are applied; no selection (-1) returns without change.
 			if (cmb.SelectedIndex == 0) {
 				strRadio = 0;
 			} else if (cmb.SelectedIndex == 1) {
