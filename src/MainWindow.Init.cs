@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using SiOXProgrammer.Forms;
+using RalleRia.UserControls;
 using RalleRia.Forms;
 using static RalleRia.CommonData;
 
@@ -66,6 +68,13 @@ namespace RalleRia
             {
                 FLG_ListBox.Items.Add(new CCProgram() { DataContext = m_CommonData.programData_FLAG[i], index = i, OUTorFLG = 1, mainwindow = this });
             }
+            // メモの一覧
+            MemoListSet(IN_Memo_ListBox, m_CommonData.signalIN, Common.Signal_Type.In, -1);
+            MemoListSet(OUT_Memo_ListBox, m_CommonData.signalOUT, Common.Signal_Type.Out, -1);
+            MemoListSet(FLAG_Memo_ListBox, m_CommonData.signalFLAG, Common.Signal_Type.Flag, Common.FLAG_NUM_MIN);
+            MemoListSet(Ether_Memo_ListBox, m_CommonData.signalEther, Common.Signal_Type.Ether, -1);
+            MemoListSet(NewMulti_Memo_ListBox, m_CommonData.signalNewMulti, Common.Signal_Type.NewMulti, -1);
+            MemoListSet(OldMulti_Memo_ListBox, m_CommonData.signalOldMulti, Common.Signal_Type.OldMulti, Common.OLDMULTI_NUM_MIN);
             OnputBoxDelete();
 
             LanguageSwitch(0);
@@ -115,6 +124,30 @@ namespace RalleRia
 
             m_CommonData.Version = "Ver" + Common.g_ProgramerVersion;
             FileName_Changed(0);
+        }
+
+        /// <summary>
+        /// 信号ごとに名前・メモ・メモの文字数を表示する MemoInput の行を作る。
+        /// addAt の位置 (拡張分の前) には追加ボタンを置く (-1 = なし)。
+        /// </summary>
+        private static void MemoListSet(ListBox list, SignalItem[] signals, Common.Signal_Type type, int addAt)
+        {
+            for (int i = 0; i < signals.Length; i++)
+            {
+                if (i == addAt)
+                {
+                    list.Items.Add(new ButtonFlgAdd() { HorizontalAlignment = HorizontalAlignment.Left });
+                }
+                MemoInput memo = new MemoInput() { index = i, memo_type = type, list = list };
+                memo.Signal_Label.SetBinding(ContentControl.ContentProperty, new Binding("strName") { Source = signals[i] });
+                memo.Text.MinWidth = 160;
+                memo.Text.SetBinding(TextBox.TextProperty, new Binding("strMemo") { Source = signals[i], UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
+                TextBlock count = new TextBlock() { VerticalAlignment = VerticalAlignment.Center };
+                count.SetBinding(TextBlock.TextProperty, new Binding("MemoNum") { Source = signals[i] });
+                count.SetBinding(UIElement.VisibilityProperty, new Binding("MemoNumVisible") { Source = signals[i] });
+                memo.MemoNum_StackPanel.Children.Add(count);
+                list.Items.Add(memo);
+            }
         }
 
         /// <summary>一つの種類の信号に番号順の名前とコマンドを付ける</summary>
@@ -173,11 +206,19 @@ namespace RalleRia
                 ((CCProgram)FLG_ListBox.Items[i]).Visibility = visibility;
             }
 
-            // 旧マルチのツリー: 位置 OLDMULTI_NUM_MIN は展開用の項目、それ以降が拡張分
+            // メモの一覧と旧マルチのツリー: 位置 _MIN は追加・展開用の項目、それ以降が拡張分
+            Visibility expandEntry = (visibility == Visibility.Visible) ? Visibility.Collapsed : Visibility.Visible;
+            for (int i = Common.FLAG_NUM_MIN; i < FLAG_Memo_ListBox.Items.Count; i++)
+            {
+                ((UIElement)FLAG_Memo_ListBox.Items[i]).Visibility = (i == Common.FLAG_NUM_MIN) ? expandEntry : visibility;
+            }
+            for (int i = Common.OLDMULTI_NUM_MIN; i < OldMulti_Memo_ListBox.Items.Count; i++)
+            {
+                ((UIElement)OldMulti_Memo_ListBox.Items[i]).Visibility = (i == Common.OLDMULTI_NUM_MIN) ? expandEntry : visibility;
+            }
             if (m_CommonData.cTreeViewDatas.Count > 1)
             {
                 List<CTreeViewDataClass> Old_tree = (List<CTreeViewDataClass>)m_CommonData.cTreeViewDatas[1].Multi_tree_childoren;
-                Visibility expandEntry = (visibility == Visibility.Visible) ? Visibility.Collapsed : Visibility.Visible;
                 for (int i = Common.OLDMULTI_NUM_MIN; i < Old_tree.Count; i++)
                 {
                     Old_tree[i].Vis = (i == Common.OLDMULTI_NUM_MIN) ? expandEntry : visibility;
