@@ -852,5 +852,18 @@ namespace RalleRia {
 
     }
 
+    /// <summary>
+    /// 待機時間の選択: strWaitTime が FE00 なら T1 (1)、FE01 なら T2 (2)、それ以外は時間 (0)。
+    /// </summary>
+    public class WaitTimeIndexConverter : System.Windows.Data.IValueConverter {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+            return (string)value == "FE00" ? 1 : (string)value == "FE01" ? 2 : 0;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+            throw new NotSupportedException();
+        }
+    }
+
     #endregion
 }

@@ -35,7 +35,7 @@ namespace RalleRia
         /// <summary>OUT数</summary>
         public static int D_OUT_NUM = 16;
         /// <summary>内部FLAG数</summary>
-        public static int D_NAIBU_O_NUM = 256;
+        public static int D_NAIBU_O_NUM = FLAG_NUM;
         /// <summary>内部FLAG最大数 (64バイト)</summary>
         public static int D_NAIBU_O_NUM_MAX = 512;
         /// <summary>内部FLAG数 (拡張なし)</summary>
@@ -45,7 +45,7 @@ namespace RalleRia
         /// <summary>Ether数</summary>
         public static int D_Ether_NUM = 64;
         /// <summary>プログラム行数 (OUT + FLAG)</summary>
-        public static int D_IO_NUM = 272;
+        public static int D_IO_NUM = D_OUT_NUM + D_NAIBU_O_NUM;
         /// <summary>プログラム行数 (拡張なし)</summary>
         public static int D_IO_NUM_DEFAULT = 64;
         /// <summary>プログラム行数 (U300: コマンド体系1の機種)</summary>
@@ -53,7 +53,7 @@ namespace RalleRia
         /// <summary>プログラム行最大数 (OUT + 内部FLAG最大数)</summary>
         public static int D_IO_NUM_MAX = 528;
         /// <summary>マルチ命令数</summary>
-        public static int D_BIT_NUM = 64;
+        public static int D_BIT_NUM = OLDMULTI_NUM;
         /// <summary>マルチ命令数 (拡張なし)</summary>
         public static int D_BIT_NUM_DEFAULT = 16;
 

@@ -1,4 +1,4 @@
-using TransferData = RalleRia.InputBoxEx.TransferData;
+using InputBoxEx;
 using System;
 using System.Windows.Forms;
 

@@ -7,7 +7,7 @@ namespace RalleRia
 {
     /// <summary>
     /// 入力チェック・比較で違いのある項目の色: 値が true または 0 以外の数なら強調色、
-    /// それ以外は元の色 (バインドしないときと同じ)。
+    /// それ以外は既定値 (背景なし)。
     /// </summary>
     public class ErrorBrushConverter : IValueConverter
     {

@@ -92,7 +92,7 @@ namespace RalleRia
             //---拡張FLAGの使用 "1"/"0"
             AddSection(Common.D_HEADER_EX, new List<string> { p_bAddFLAG ? "1" : "0" });
 
-            //---メモ 1行 "番号,メモ"
+            //---メモ 1行 "番号 (1から),メモ"
             string[] arrHeader = { Common.D_HEADER_INPUT_COMMENT, Common.D_HEADER_OUTPUT_COMMENT, Common.D_HEADER_FLG_COMMENT,
                                    Common.D_HEADER_Ether_COMMENT, Common.D_HEADER_BIT_COMMENT, Common.D_HEADER_OLDBIT_COMMENT };
             for (int k = 0; k < arrHeader.Length; k++)
@@ -100,7 +100,7 @@ namespace RalleRia
                 List<string> arrItem = new List<string>();
                 for (int i = 0; i < p_arrMemo[k].Count; i++)
                 {
-                    arrItem.Add(i.ToString() + "," + p_arrMemo[k][i]);
+                    arrItem.Add((i + 1).ToString() + "," + p_arrMemo[k][i]);
                 }
                 AddSection(arrHeader[k], arrItem);
             }

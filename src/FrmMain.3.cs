@@ -1,3 +1,4 @@
+using WUtility;
 using System;
 using System.Collections;
 using System.Drawing;

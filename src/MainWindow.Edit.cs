@@ -93,7 +93,7 @@ namespace RalleRia
         /// </summary>
         /// <param name="nItem">ProgramData.Item の番号</param>
         /// <param name="strData">読んだ値</param>
-        /// <param name="strPeriod">OFF条件の周期 (9, 13 のとき)</param>
+        /// <param name="strPeriod">OFF条件の周期 (9, 13 の呼び出しで渡される。変換には使わない)</param>
         public string CheckingBeforeDataIn(int nItem, string strData, string strPeriod = "")
         {
             Hashtable table = null;

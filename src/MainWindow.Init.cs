@@ -41,13 +41,12 @@ namespace RalleRia
         /// <param name="sioPass">起動時に開くプロジェクトファイル ("" = 新規)</param>
         public MainWindow(string sioPass)
         {
-            InitializeComponent();
-
+            // 共通データ (画面の部品が作られるときに使う)
             app = (App)Application.Current;
-
-            // 共通データ
             m_CommonData = new CommonData();
             m_CommonData.main = this;
+
+            InitializeComponent();
             DataContext = m_CommonData;
 
             // Undo/Redo
@@ -75,10 +74,10 @@ namespace RalleRia
             MemoListSet(Ether_Memo_ListBox, m_CommonData.signalEther, Common.Signal_Type.Ether, -1);
             MemoListSet(NewMulti_Memo_ListBox, m_CommonData.signalNewMulti, Common.Signal_Type.NewMulti, -1);
             MemoListSet(OldMulti_Memo_ListBox, m_CommonData.signalOldMulti, Common.Signal_Type.OldMulti, Common.OLDMULTI_NUM_MIN);
-            OnputBoxDelete();
 
             LanguageSwitch(0);
             shokika();
+            OnputBoxDelete();
             // 各行の出力信号 (行番号 strOutNo もこれで決まる)
             for (int i = 0; i < Common.OUT_NUM; i++)
             {
@@ -216,13 +215,10 @@ namespace RalleRia
             {
                 ((UIElement)OldMulti_Memo_ListBox.Items[i]).Visibility = (i == Common.OLDMULTI_NUM_MIN) ? expandEntry : visibility;
             }
-            if (m_CommonData.cTreeViewDatas.Count > 1)
+            List<CTreeViewDataClass> Old_tree = m_CommonData.cTreeViewDatas[1].Multi_tree_childoren;
+            for (int i = Common.OLDMULTI_NUM_MIN; i < Old_tree.Count; i++)
             {
-                List<CTreeViewDataClass> Old_tree = (List<CTreeViewDataClass>)m_CommonData.cTreeViewDatas[1].Multi_tree_childoren;
-                for (int i = Common.OLDMULTI_NUM_MIN; i < Old_tree.Count; i++)
-                {
-                    Old_tree[i].Vis = (i == Common.OLDMULTI_NUM_MIN) ? expandEntry : visibility;
-                }
+                Old_tree[i].Vis = (i == Common.OLDMULTI_NUM_MIN) ? expandEntry : visibility;
             }
         }
         #endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Windows;
 using static RalleRia.CommonData;
 
@@ -318,6 +319,11 @@ namespace RalleRia
                         {
                             DataIn(i < Common.OUT_NUM ? m_CommonData.programData_OUT[i] : m_CommonData.programData_FLAG[i - Common.OUT_NUM], rows[i]);
                         }
+                        // 拡張FLAGの行を使っていれば表示する (比較と同じ)
+                        if (!m_CommonData.addFLAG && rows.Skip(Common.D_IO_NUM_DEFAULT).Any(r => Convert.ToInt32(r.strEnable, 16) >= 10))
+                        {
+                            FLAGVisible(0);
+                        }
                     }
                     // 新マルチは 0CB、拡張なしの旧マルチは 0Cb の後ろにある (プログラムだけを選んでも読んでいるので、選ばれたときだけ入れる)
                     if (multi)
@@ -458,7 +464,8 @@ namespace RalleRia
                     {
                         return false;
                     }
-                    int.TryParse(reply.TrimEnd('\r', '\n').Substring(Math.Min(4, reply.Length)), NumberStyles.HexNumber, null, out t[i]);
+                    string value = reply.TrimEnd('\r', '\n');
+                    int.TryParse(value.Substring(Math.Min(4, value.Length)), NumberStyles.HexNumber, null, out t[i]);
                 }
                 p.txtHardTimerT1 = (t[0] / 10.0).ToString("F1");
                 p.txtHardTimerT2 = (t[1] / 10.0).ToString("F1");

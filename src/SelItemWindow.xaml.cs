@@ -62,9 +62,10 @@ namespace RalleRia
         private Boolean m_bLoad = false;
         public SelItemWindow(SelItem signalitem)
         {
+            SelItem selitem = signalitem;
             this.InitializeComponent();
 
-            signal = signalitem;
+            signal = selitem;
 
             // The window binds directly to the passed-in item; edits made through it change the
             // caller's object.
@@ -83,7 +84,7 @@ namespace RalleRia
             // name wins, so "INIT" must stay ahead of "IN" or init names would select the IN list.
             // "-" is first, so any name with a hyphen lands on RUN row 0. A name matching none
             // falls through to default.
-            switch(switchStrings.FirstOrDefault(s => signalitem.signalitem.strName_origin.ToUpper().Contains(s))) {
+            switch(switchStrings.FirstOrDefault(s => selitem.signalitem.strName_origin.ToUpper().Contains(s))) {
                 case "-":
                     RUN_lst.SelectedIndex = 0;
                     break;
@@ -96,47 +97,47 @@ namespace RalleRia
                 case "IN":
                     // strNo is 1-based and the list is 0-based, so signal No 5 selects row 4. A
                     // non-numeric strNo makes Convert.ToInt32 throw here.
-                    IN_lst.SelectedIndex = (Convert.ToInt32(signalitem.signalitem.strNo) - 1);
+                    IN_lst.SelectedIndex = (Convert.ToInt32(selitem.signalitem.strNo) - 1);
                     break;
                 case "OUT":
-                    OUT_lst.SelectedIndex = (Convert.ToInt32(signalitem.signalitem.strNo) - 1);
+                    OUT_lst.SelectedIndex = (Convert.ToInt32(selitem.signalitem.strNo) - 1);
                     break;
                 case "FLAG":
-                    FLAG_lst.SelectedIndex = (Convert.ToInt32(signalitem.signalitem.strNo) - 1);
+                    FLAG_lst.SelectedIndex = (Convert.ToInt32(selitem.signalitem.strNo) - 1);
                     break;
                 case "N_MLT":
-                    N_MLT_lst.SelectedIndex = (Convert.ToInt32(signalitem.signalitem.strNo) - 1);
+                    N_MLT_lst.SelectedIndex = (Convert.ToInt32(selitem.signalitem.strNo) - 1);
                     break;
                 case "O_MLT":
-                    O_MLT_lst.SelectedIndex = (Convert.ToInt32(signalitem.signalitem.strNo) - 1);
+                    O_MLT_lst.SelectedIndex = (Convert.ToInt32(selitem.signalitem.strNo) - 1);
                     break;
                 case "ETHER":
-                    Ether_lst.SelectedIndex = (Convert.ToInt32(signalitem.signalitem.strNo) - 1);
+                    Ether_lst.SelectedIndex = (Convert.ToInt32(selitem.signalitem.strNo) - 1);
                     break;
                 // These checks are case-sensitive and run one after another with no else, so a
                 // later match overrides an earlier one: a name with both "Time" and "T2" ends on
                 // row 6.
                 default:
-                    if(signalitem.signalitem.strName_origin.Contains("ON_Condition")) {
+                    if(selitem.signalitem.strName_origin.Contains("ON_Condition")) {
                         RUN_lst.SelectedIndex = 3;
                     }
-                    if(signalitem.signalitem.strName_origin.Contains("Time")) {
+                    if(selitem.signalitem.strName_origin.Contains("Time")) {
                         // For timer names the onoff code picks the row: "FE00" gives row 5, "FE01"
                         // row 6, any other code row 4.
-                        if(signalitem.onoff == "FE00") {
+                        if(selitem.onoff == "FE00") {
                             RUN_lst.SelectedIndex = 5;
                         }
-                        else if(signalitem.onoff == "FE01") {
+                        else if(selitem.onoff == "FE01") {
                             RUN_lst.SelectedIndex = 6;
                         }
                         else {
                             RUN_lst.SelectedIndex = 4;
                         }
                     }
-                    if(signalitem.signalitem.strName_origin.Contains("T1")) {
+                    if(selitem.signalitem.strName_origin.Contains("T1")) {
                         RUN_lst.SelectedIndex = 5;
                     }
-                    if(signalitem.signalitem.strName_origin.Contains("T2")) {
+                    if(selitem.signalitem.strName_origin.Contains("T2")) {
                         RUN_lst.SelectedIndex = 6;
                     }
                     break;
@@ -144,14 +145,14 @@ namespace RalleRia
 
             // These codes mean ON/OFF does not apply, so ON is shown by default. "01"/"FF00" mean
             // ON and "02"/"FF01" mean OFF. Any other code leaves both buttons unchecked.
-            if(signalitem.onoff == "00" || signalitem.onoff == "FE00" || signalitem.onoff == "FE01" || signalitem.onoff == "0000") {
+            if(selitem.onoff == "00" || selitem.onoff == "FE00" || selitem.onoff == "FE01" || selitem.onoff == "0000") {
                 rdoON.IsChecked = true;
                 rdoOFF.IsChecked = false;
             }
-            else if(signalitem.onoff == "01" || signalitem.onoff == "FF00") {
+            else if(selitem.onoff == "01" || selitem.onoff == "FF00") {
                 rdoON.IsChecked = true;
             }
-            else if(signalitem.onoff == "02" || signalitem.onoff == "FF01") {
+            else if(selitem.onoff == "02" || selitem.onoff == "FF01") {
                 rdoOFF.IsChecked = true;
             }
         }

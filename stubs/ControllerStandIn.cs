@@ -1,7 +1,8 @@
 // Stand-in for the controller device (the unit at the other end of the USB cable), so that the
 // program's USB code runs without one. It is not the real controller and runs no program: it
 // keeps what the write commands send and answers the reads with it; what was never written reads
-// as the empty start state (default rows and multis, zeros, all signals off). Formats: notes/protocol.md.
+// as the empty start state (default rows and multis, zeros, all signals off). Its replies have the
+// formats that CtrlUsbDevice and the main window's read code parse.
 using System;
 using System.Collections.Generic;
 using System.Text;

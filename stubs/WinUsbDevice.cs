@@ -8,7 +8,7 @@ namespace RalleRia
     /// </summary>
     public class WinUsbDevice
     {
-        /// <summary>読み出しパイプのタイムアウト (ms)。InitializeDevice で反映する</summary>
+        /// <summary>読み出しパイプのタイムアウト (ms)。設定は受け付けるが、この代役では使わない</summary>
         public int pipeTimeout = 3000;
         /// <summary>つながっている機器 (ここではコントローラの代役)</summary>
         public ControllerStandIn Device = new ControllerStandIn();

@@ -6,7 +6,6 @@ using Xunit;
 namespace RalleRia.Tests
 {
     /// <summary>CtrlUsbDevice against the stand-in controller behind stubs/WinUsbDevice.</summary>
-    [Collection("Controller")]
     public class ControllerTests
     {
         private static CtrlUsbDevice Opened()
@@ -45,22 +44,17 @@ namespace RalleRia.Tests
         }
 
         [Fact]
-        public void ReadBeforeReadyFailsAsNotOpen()
+        public void ReadFailsAsNotOpenBeforeReadyAndAfterClose()
         {
             var ctrl = new CtrlUsbDevice();
             string reply;
+            List<string> lines;
 
             Assert.False(ctrl.StartSend_USB("0RN\r\n", Common.D_SEND_LENGTH, out reply));
             Assert.Equal(11, Common.g_ErrorNo);
-        }
 
-        [Fact]
-        public void ReadAfterCloseFailsAsNotOpen()
-        {
-            var ctrl = Opened();
+            Assert.True(ctrl.Ready_USB(IntPtr.Zero));
             ctrl.CloseDeviceHandle();
-            List<string> lines;
-
             Assert.False(ctrl.StartSend_USB_N3("0CP\r\n", Common.D_SEND_LENGTH, out lines));
             Assert.Equal(11, Common.g_ErrorNo);
             Assert.Single(lines);

@@ -63,7 +63,7 @@ namespace RalleRia.Tests
             Assert.Equal(row, rows[0]);                       // OUT1
             Assert.Equal(row, rows[Common.OUT_NUM]);          // FLAG1
             Assert.Equal(new[] { addFlag ? "1" : "0" }, s[1].Value);
-            Assert.Equal(memo, s[2].Value[0].Split(',')[1]);  // IN1 memo
+            Assert.Equal("1," + memo, s[2].Value[0]);  // IN1 memo, numbered from 1
             Assert.Equal(memo, s[7].Value[0].Split(',')[1]);  // old multi 1 memo
 
             List<string> prm = s[8].Value;

@@ -119,7 +119,7 @@ namespace SiOXProgrammer.Forms
                 UC_Sim_IO uc = new UC_Sim_IO();
                 uc.IO_Index = i;
                 uc.IO_Type = UC_Sim_IO.Type.Ether;
-                // For example, index 255 is shown as "Ether256".
+                // For example, index 63 is shown as "Ether64".
                 uc.IO_Label.Content = "Ether" + (i + 1).ToString();
                 
                 if(MainWindow.m_CommonData.signalEther[i].strMemo != null)
