@@ -761,8 +761,8 @@ namespace RalleRia
 
             }
 
-            // Marks the project name state as changed after a reset.
-            FileName_Changed(2);
+            // A full reset comes from opening a file, which keeps the name it set; New clears it.
+            FileName_Changed(all ? 0 : 2);
         }
         #endregion
 

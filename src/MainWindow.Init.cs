@@ -94,6 +94,12 @@ namespace RalleRia
             if (sioFilePass != "" && !readSioFile())
             {
                 FileName_Changed(2);
+                // 読めなかった起動時のファイルは、画面が出てから知らせる
+                ContentRendered += (s, e) =>
+                {
+                    MassageBox_Ex_Window(0, 2, (string)FindResource("03543"));
+                    m_CommonData.StatusBarMsg = (string)FindResource("03543");
+                };
             }
             sioFilePass = "";
             URskip = 0;

@@ -36,6 +36,7 @@ namespace RalleRia
             ErrorData_TIME sRet = new ErrorData_TIME();
             ArrayList ListRet = new ArrayList();
             int aa;
+            int nn = 0;
 
             // Tree highlight colours are reset first, so only the faults found in this run remain
             // marked.
@@ -559,20 +560,21 @@ namespace RalleRia
                             // Rows 16 and above sit one place further down in the tree than their
                             // list index, so entry 16 is flagged on child 17. Entries 0 to 15 map
                             // one-to-one.
-                            if (sRet.arrRslt_No[aa] >= 16)
+                            if (sRet.arrRslt_No[nn] >= 16)
                             {
-                                treeIndex = sRet.arrRslt_No[aa] + 1;
+                                treeIndex = sRet.arrRslt_No[nn] + 1;
                             }
                             else
                             {
-                                treeIndex = sRet.arrRslt_No[aa];
+                                treeIndex = sRet.arrRslt_No[nn];
                             }
 		                    m_CommonData.cTreeViewDatas[1].Multi_tree_childoren[treeIndex].Err = 1;
+		                    nn++;
 		                    break;
                         case (int)TIME_NO.TIME_0Rl_ERR:
 		                    // New-type multi entries live under tree root 0 and map to the same
 		                    // child index. Old-type entries live under root 1.
-		                    m_CommonData.cTreeViewDatas[0].Multi_tree_childoren[sRet.arrRslt_No[aa]].Err = 1;
+		                    m_CommonData.cTreeViewDatas[0].Multi_tree_childoren[sRet.arrRslt_No[nn++]].Err = 1;
 		                    break;
 		            }
 	            }
