@@ -1063,6 +1063,7 @@ namespace SiOXProgrammer.Forms
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strName_origin.Contains("O_MLT"))
                     {
                         addUC.ON1_Type = UserControls.UC_Debug.IO_Type.OldMulti;
+                        addUC.btnOn1.Visibility = Visibility.Visible;
                         addUC.ON1_Lump_Name.Text = this.FindResource("OldMulti") as String + MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strNo;
                         if (MainWindow.m_CommonData.signalOldMulti[addUC.ON1_Lump_Index].strMemo.Length != 0)
                         {
@@ -1086,6 +1087,7 @@ namespace SiOXProgrammer.Forms
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strName_origin.Contains("N_MLT"))
                     {
                         addUC.ON1_Type = UserControls.UC_Debug.IO_Type.NewMulti;
+                        addUC.btnOn1.Visibility = Visibility.Visible;
                         addUC.ON1_Lump_Name.Text = this.FindResource("NewMulti") as String + MainWindow.m_CommonData.programData_FLAG[i].signalitem_1.strNo;
                         if (MainWindow.m_CommonData.signalNewMulti[addUC.ON1_Lump_Index].strMemo.Length != 0)
                         {
@@ -1212,6 +1214,7 @@ namespace SiOXProgrammer.Forms
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_2.strName_origin.Contains("O_MLT"))
                         {
                             addUC.ON2_Type = UserControls.UC_Debug.IO_Type.OldMulti;
+                            addUC.btnOn2.Visibility = Visibility.Visible;
                             addUC.ON2_Lump_Name.Text = this.FindResource("OldMulti") as String + MainWindow.m_CommonData.programData_FLAG[i].signalitem_2.strNo;
                             if (MainWindow.m_CommonData.signalOldMulti[addUC.ON2_Lump_Index].strMemo.Length != 0)
                             {
@@ -1235,6 +1238,7 @@ namespace SiOXProgrammer.Forms
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_2.strName_origin.Contains("N_MLT"))
                         {
                             addUC.ON2_Type = UserControls.UC_Debug.IO_Type.NewMulti;
+                            addUC.btnOn2.Visibility = Visibility.Visible;
                             addUC.ON2_Lump_Name.Text = this.FindResource("NewMulti") as String + MainWindow.m_CommonData.programData_FLAG[i].signalitem_2.strNo;
                             if (MainWindow.m_CommonData.signalNewMulti[addUC.ON2_Lump_Index].strMemo.Length != 0)
                             {
@@ -1408,6 +1412,7 @@ namespace SiOXProgrammer.Forms
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_3.strName_origin.Contains("O_MLT"))
                     {
                         addUC.OFF1_Type = UserControls.UC_Debug.IO_Type.OldMulti;
+                        addUC.btnOff1.Visibility = Visibility.Visible;
                         addUC.OFF1_Lump_Name.Text = this.FindResource("OldMulti") as String + MainWindow.m_CommonData.programData_FLAG[i].signalitem_3.strNo;
                         if (MainWindow.m_CommonData.signalOldMulti[addUC.OFF1_Lump_Index].strMemo.Length != 0)
                         {
@@ -1431,6 +1436,7 @@ namespace SiOXProgrammer.Forms
                     else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_3.strName_origin.Contains("N_MLT"))
                     {
                         addUC.OFF1_Type = UserControls.UC_Debug.IO_Type.NewMulti;
+                        addUC.btnOff1.Visibility = Visibility.Visible;
                         addUC.OFF1_Lump_Name.Text = this.FindResource("NewMulti") as String + MainWindow.m_CommonData.programData_FLAG[i].signalitem_3.strNo;
                         if (MainWindow.m_CommonData.signalNewMulti[addUC.OFF1_Lump_Index].strMemo.Length != 0)
                         {
@@ -1620,6 +1626,7 @@ namespace SiOXProgrammer.Forms
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_4.strName_origin.Contains("O_MLT"))
                         {
                             addUC.OFF2_Type = UserControls.UC_Debug.IO_Type.OldMulti;
+                            addUC.btnOff2.Visibility = Visibility.Visible;
                             addUC.OFF2_Lump_Name.Text = MainWindow.m_CommonData.programData_FLAG[i].signalitem_4.strName;
                             if (MainWindow.m_CommonData.signalOldMulti[addUC.OFF2_Lump_Index].strMemo.Length != 0)
                             {
@@ -1639,6 +1646,7 @@ namespace SiOXProgrammer.Forms
                         else if (MainWindow.m_CommonData.programData_FLAG[i].signalitem_4.strName_origin.Contains("N_MLT"))
                         {
                             addUC.OFF2_Type = UserControls.UC_Debug.IO_Type.NewMulti;
+                            addUC.btnOff2.Visibility = Visibility.Visible;
                             addUC.OFF2_Lump_Name.Text = this.FindResource("NewMulti") as String + MainWindow.m_CommonData.programData_FLAG[i].signalitem_4.strNo;
                             if (MainWindow.m_CommonData.signalNewMulti[addUC.OFF2_Lump_Index].strMemo.Length != 0)
                             {
