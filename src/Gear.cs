@@ -14,7 +14,12 @@ namespace RalleRia
 		static Gear()
 		{
 			// 依存関係の登録など、この型の静的な初期化は、この静的コンストラクター内で実行する必要があります。
-			ItemNoProperty = DependencyProperty.Register("s", typeof(CommonData.SignalItem), typeof(Gear));
+			// 歯車は新・旧マルチの信号のときだけ表示する
+			ItemNoProperty = DependencyProperty.Register("s", typeof(CommonData.SignalItem), typeof(Gear), new PropertyMetadata(null, (d, e) =>
+			{
+				string origin = ((CommonData.SignalItem)e.NewValue)?.strName_origin ?? "";
+				((Gear)d).Visibility = (origin.Contains("N_MLT") || origin.Contains("O_MLT")) ? Visibility.Visible : Visibility.Collapsed;
+			}));
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(Gear),
 			    new FrameworkPropertyMetadata(typeof(Gear)));
 		}

@@ -146,6 +146,9 @@ namespace RalleRia
                 MemoInput memo = new MemoInput() { index = i, memo_type = type, list = list };
                 memo.Signal_Label.SetBinding(ContentControl.ContentProperty, new Binding("strName") { Source = signals[i] });
                 memo.Text.MinWidth = 160;
+                // コントローラのメモは 16 文字 (MemoWrite_USB)。比較で違いのあったメモは強調する
+                memo.Text.MaxLength = 16;
+                memo.Text.SetBinding(Control.BackgroundProperty, new Binding("strMemo_Err") { Source = signals[i], Converter = (IValueConverter)list.FindResource("ErrBrush") });
                 memo.Text.SetBinding(TextBox.TextProperty, new Binding("strMemo") { Source = signals[i], UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
                 TextBlock count = new TextBlock() { VerticalAlignment = VerticalAlignment.Center };
                 count.SetBinding(TextBlock.TextProperty, new Binding("MemoNum") { Source = signals[i] });

@@ -686,7 +686,9 @@ namespace RalleRia
             }
 
             // Records the state for undo after every validation that reaches the end, including
-            // when the value was put back unchanged.
+            // when the value was put back unchanged. The box's LostFocus binding has not yet written
+            // the value, so it is written first for the record to hold it.
+            obj.GetBindingExpression(TextBox.TextProperty).UpdateSource();
             MainWindow.undo_redo_setting();
         }
 
