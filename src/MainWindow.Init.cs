@@ -137,6 +137,7 @@ namespace RalleRia
         /// </summary>
         private static void MemoListSet(ListBox list, SignalItem[] signals, Common.Signal_Type type, int addAt)
         {
+            IValueConverter errBrush = (IValueConverter)list.FindResource("ErrBrush");
             for (int i = 0; i < signals.Length; i++)
             {
                 if (i == addAt)
@@ -148,7 +149,7 @@ namespace RalleRia
                 memo.Text.MinWidth = 160;
                 // コントローラのメモは 16 文字 (MemoWrite_USB)。比較で違いのあったメモは強調する
                 memo.Text.MaxLength = 16;
-                memo.Text.SetBinding(Control.BackgroundProperty, new Binding("strMemo_Err") { Source = signals[i], Converter = (IValueConverter)list.FindResource("ErrBrush") });
+                memo.Text.SetBinding(Control.BackgroundProperty, new Binding("strMemo_Err") { Source = signals[i], Converter = errBrush });
                 memo.Text.SetBinding(TextBox.TextProperty, new Binding("strMemo") { Source = signals[i], UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
                 TextBlock count = new TextBlock() { VerticalAlignment = VerticalAlignment.Center };
                 count.SetBinding(TextBlock.TextProperty, new Binding("MemoNum") { Source = signals[i] });
