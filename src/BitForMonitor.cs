@@ -130,6 +130,7 @@ namespace RalleRia
             }
 
             //描画先とするImageﾌｧｲﾙを作成
+            Bitmap oldCanvas = canvas;
             canvas = new Bitmap(Width, Height);
             //ImageオブジェクトのGraphicsオブジェクトを作成
             using (Graphics g = Graphics.FromImage(canvas))
@@ -147,6 +148,7 @@ namespace RalleRia
             }
             canvas.MakeTransparent(); //透過
             pic_Bit.Image = canvas;
+            oldCanvas?.Dispose();
         }//End of public void ColorUpdata
 
         /// <summary>
@@ -155,7 +157,7 @@ namespace RalleRia
         private void pic_Bit_MouseClick(object sender, MouseEventArgs e)
         {
             //描画ｴﾘｱが無ければ終了
-            if (Rectangles.Length == 0)
+            if (Rectangles == null || Rectangles.Length == 0)
             {
                 return;
             }
