@@ -340,9 +340,8 @@ namespace RalleRia {
                     // row's period display text.
                     SelectWindow.signal.onoff = change_SelItemWindow_return_valu(SelectWindow.signal.signalitem, SelectWindow.signal.onoff, true, true);
                     MainWindow.m_CommonData.programData_OUT[index].strPeriod2 = SelectWindow.signal.onoff;
-                    // signal1 still holds the previous item, because only the program data was
-                    // reassigned above, so the And/Or check uses the old signal's code.
-                    StatusChanged_bor((Border)sender, signal1);
+                    // The And/Or check uses the newly selected signal's code.
+                    StatusChanged_bor((Border)sender, SelectWindow.signal);
                 }
             }
             else
@@ -365,7 +364,7 @@ namespace RalleRia {
                     MainWindow.m_CommonData.programData_FLAG[index].signalitem_3 = SelectWindow.signal.signalitem;
                     SelectWindow.signal.onoff = change_SelItemWindow_return_valu(SelectWindow.signal.signalitem, SelectWindow.signal.onoff, true, false);
                     MainWindow.m_CommonData.programData_FLAG[index].strPeriod2 = SelectWindow.signal.onoff;
-                    StatusChanged_bor((Border)sender, signal1);
+                    StatusChanged_bor((Border)sender, SelectWindow.signal);
                 }
             }
             MainWindow.undo_redo_setting();
@@ -405,7 +404,7 @@ namespace RalleRia {
                     MainWindow.m_CommonData.programData_OUT[index].signalitem_4 = SelectWindow.signal.signalitem;
                     SelectWindow.signal.onoff = change_SelItemWindow_return_valu(SelectWindow.signal.signalitem, SelectWindow.signal.onoff, false, true);
                     MainWindow.m_CommonData.programData_OUT[index].strPeriod4 = SelectWindow.signal.onoff;
-                    StatusChanged_bor((Border)sender, signal1);
+                    StatusChanged_bor((Border)sender, SelectWindow.signal);
                 }
             }
             else
@@ -427,7 +426,7 @@ namespace RalleRia {
                     MainWindow.m_CommonData.programData_FLAG[index].signalitem_4 = SelectWindow.signal.signalitem;
                     SelectWindow.signal.onoff =change_SelItemWindow_return_valu(SelectWindow.signal.signalitem, SelectWindow.signal.onoff, false, false);
                     MainWindow.m_CommonData.programData_FLAG[index].strPeriod4 = SelectWindow.signal.onoff;
-                    StatusChanged_bor((Border)sender, signal1);
+                    StatusChanged_bor((Border)sender, SelectWindow.signal);
                 }
             }
 
@@ -579,7 +578,8 @@ namespace RalleRia {
         
         private void StatusChanged_bor(Border border, SelItem selItem) {
 
-            if (border.Name == "OFF1_Border" || border.Name == "OFF2_Border") {
+            if (border.Name == "OFF1_Border" || border.Name == "OFF2_Border"
+                || border.Name == "OFF1_Time_Button" || border.Name == "OFF2_Time_Button") {
                 ComboBox offConnectCmb= this.GetTemplateChild("OFF_AndOr_Button") as ComboBox;
                 // If a 00D3 signal is picked while the connector shows index 1, the connector is
                 // reset to 0. This keeps the same rule as the drop-down filter, which hides And
