@@ -23,8 +23,10 @@ namespace RalleRia
             base.OnRender(drawingContext);
             // TextBoxの編集テキストが変更されたとき、発生するイベント。
             TextBox t =  this.GetTemplateChild("PART_EditableTextBox") as TextBox;
+            t.TextChanged -= new TextChangedEventHandler(TextBox_TextChanged);
             t.TextChanged += new TextChangedEventHandler(TextBox_TextChanged);
 
+            t.LostFocus -= new RoutedEventHandler(TextBox_LostFocus);
             t.LostFocus += new RoutedEventHandler(TextBox_LostFocus);
         }
 
@@ -48,7 +50,10 @@ namespace RalleRia
                else
                {
                    // Empty text is restored from the selected item, which must be a ComboBoxItem.
-                   c.Text = ((ComboBoxItem)this.SelectedItem).Content.ToString();
+                   if (this.SelectedItem != null)
+                   {
+                       c.Text = ((ComboBoxItem)this.SelectedItem).Content.ToString();
+                   }
                }
                     
             }
