@@ -24,6 +24,7 @@ namespace RalleRia
         private string m_strErrData = "";  //送受信で受け取ったデータ用
         private object m_pParent;//親のポインタ
         private string m_strErrTmpData = "";
+        private Decoder m_Decoder;  //受信バイトの文字変換(読み込みをまたぐ文字を保持)
 
         //親の通信クラスへ設定
         public object frmMain
@@ -84,7 +85,13 @@ namespace RalleRia
                 if (port.BytesToRead>0)
                 {
                     int dataNum = port.Read(temp, 0, 1024);
-                    m_strErrTmpData += Encoding.GetEncoding("Shift_JIS").GetString(temp, 0,dataNum);
+                    if (m_Decoder == null)
+                    {
+                        m_Decoder = Encoding.GetEncoding("Shift_JIS").GetDecoder();
+                    }
+                    char[] chars = new char[m_Decoder.GetCharCount(temp, 0, dataNum)];
+                    int charNum = m_Decoder.GetChars(temp, 0, dataNum, chars, 0);
+                    m_strErrTmpData += new string(chars, 0, charNum);
                     if (m_strErrTmpData.IndexOf("\r\n") >= 0)
                     {
                         if (m_strErrTmpData.IndexOf("0%%") >= 0)
