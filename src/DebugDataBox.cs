@@ -364,7 +364,7 @@ namespace RalleRia
                 // designer sizes (121 and 46), the merged cell is 167 wide at left 658.
                 if (value == "")
                 {
-                    lblPeriod.Width = lblper1.Width + lblPeriod.Width;
+                    lblPeriod.Width = lblPeriod.Right - lblper1.Left;
                     lblPeriod.Left = lblper1.Left;
                     lblper1.Visible = false;
                 }
@@ -372,7 +372,7 @@ namespace RalleRia
                 {
                     // A non-empty value puts lblPeriod just right of lblper1 and shows lblper1
                     // again.
-                    lblPeriod.Width = lblper1.Width - lblPeriod.Width;
+                    lblPeriod.Width = lblPeriod.Right - lblper1.Right;
                     lblPeriod.Left = lblper1.Right;
                     lblper1.Visible = true;
                     //20210206 ダイアログの種類が増えたことによる左側出力16バイト以上になることから文字規制　対策解除
@@ -501,13 +501,13 @@ namespace RalleRia
                 this.lblper2.Text = value;
                 if (value == "")
                 {
-                    lblPeriod2.Width = lblper2.Width + lblPeriod2.Width;
+                    lblPeriod2.Width = lblPeriod2.Right - lblper2.Left;
                     lblPeriod2.Left = lblper2.Left;
                     lblper2.Visible = false;
                 }
                 else
                 {
-                    lblPeriod2.Width = lblper2.Width - lblPeriod2.Width;
+                    lblPeriod2.Width = lblPeriod2.Right - lblper2.Right;
                     lblPeriod2.Left = lblper2.Right;
                     lblper2.Visible = true;
 
