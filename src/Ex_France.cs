@@ -23,10 +23,8 @@ namespace RalleRia
         public static bool TryParseFloat(this string s, out Double result)
         {
             Double d;
-            if (Double.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
+            if (s != null && Double.TryParse(s.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out d))
             {
-                if (s.Contains(","))
-                    d /= 10;
                 result = d;
                 return true;
             }

@@ -40,13 +40,13 @@ namespace RalleRia.Tests
         }
 
         [Theory]
-        [InlineData("PrjA", "01,B,0001,01,01,0011,01,0002,0032,00C9,FF01,00,0000,0000", "ポンプ", "5.0", "2", "30", true, "150")]
-        [InlineData("PrjB", "03,C,0101,00,02,0102,01,000F,FE00,00D3,000A,01,0001,0014", "Valve", "12.5", "0", "45", false, "45")]
-        public void SavedFile_HoldsTheLinesReadFileHexReads(string title, string row, string memo, string t1, string min, string sec, bool addFlag, string timeout)
+        [InlineData("PrjA", "01,B,0001,01,01,0011,01,0002,0032,00C9,FF01,00,0000,0000", "ポンプ", "5.0", "2", "30", true, "150", "0.3", "0.5")]
+        [InlineData("PrjB", "03,C,0101,00,02,0102,01,000F,FE00,00D3,000A,01,0001,0014", "Valve", "12.5", "0", "45", false, "45", "0,25", "0.45")]
+        public void SavedFile_HoldsTheLinesReadFileHexReads(string title, string row, string memo, string t1, string min, string sec, bool addFlag, string timeout, string diff1, string on1)
         {
             string path = Path.Combine(Path.GetTempPath(), title + Common.D_DEFAULT_EXT);
             var fw = new FileWrite { TitleEdit = title, VersionEdit = "420", FileNameEdit = path };
-            Save(fw, row, memo, new CommonData.ParamateData { txtHardTimerT1 = t1, TimeOut_min = min, TimeOut_sec = sec }, addFlag);
+            Save(fw, row, memo, new CommonData.ParamateData { txtHardTimerT1 = t1, TimeOut_min = min, TimeOut_sec = sec, txtONOFFroop1_2 = diff1 }, addFlag);
             Assert.True(fw.SavePosData(out string written));
             Assert.Equal(path, written);
 
@@ -69,7 +69,7 @@ namespace RalleRia.Tests
             List<string> prm = s[8].Value;
             Assert.Equal(26, prm.Count);
             Assert.Equal(t1, prm[0]);
-            Assert.Equal("0.3", (double.Parse(prm[2], System.Globalization.CultureInfo.InvariantCulture) - 0.2).ToString("F1", System.Globalization.CultureInfo.InvariantCulture)); // ON - OFF
+            Assert.Equal(on1, prm[2]);                      // OFF 0.2 + the difference, a decimal comma read as a point
             Assert.Equal("0.2", prm[3]);
             Assert.Equal(timeout, prm[24]);
             Assert.Equal(Common.g_0Rl_List, s[9].Value);
