@@ -1437,11 +1437,11 @@ namespace RalleRia
                 else
                 {
                     // A non-timer search does not count slot 3 while its period field holds a
-                    // timer command. Note that this sets flg to false even if slot 1 or 2 matched.
+                    // timer command. flg stays true if slot 1 or 2 matched.
                     if (programData.strPeriod2 == "FE00" || programData.strPeriod2 == "FE01")
                     {
                         programData.OFF1 = (int)CommonData.ShortCutKeySetting.Disply_OFF;
-                        flg = false;
+                        flg = programData.signalitem_1.strCommand == searchItem || programData.signalitem_2.strCommand == searchItem;
                     }
                 }
 
@@ -1468,7 +1468,7 @@ namespace RalleRia
                     else
                     {
                         programData.OFF2 = (int)CommonData.ShortCutKeySetting.Disply_OFF;
-                        flg = false;
+                        flg = programData.signalitem_1.strCommand == searchItem || programData.signalitem_2.strCommand == searchItem || programData.OFF1 == (int)CommonData.ShortCutKeySetting.Disply_ON;
                     }
                 }
                 else
@@ -1476,7 +1476,7 @@ namespace RalleRia
                     if (programData.strPeriod4 == "FE00" || programData.strPeriod4 == "FE01")
                     {
                         programData.OFF2 = (int)CommonData.ShortCutKeySetting.Disply_OFF;
-                        flg = false;
+                        flg = programData.signalitem_1.strCommand == searchItem || programData.signalitem_2.strCommand == searchItem || programData.OFF1 == (int)CommonData.ShortCutKeySetting.Disply_ON;
                     }
                 }
             }
