@@ -514,7 +514,9 @@ namespace RalleRia
                             }
                         }
                     }
+                    Image oldIn = this.picMain_In.Image;
                     this.picMain_In.Image = bm;
+                    if (oldIn != null) oldIn.Dispose();
                 }
 
                 if (picMain_Out.Visible == true)
@@ -537,7 +539,9 @@ namespace RalleRia
                             }
                         }
                     }
+                    Image oldOut = this.picMain_Out.Image;
                     this.picMain_Out.Image = bm;
+                    if (oldOut != null) oldOut.Dispose();
                 }
 
                 //Flg
@@ -578,7 +582,9 @@ namespace RalleRia
                         }
                     }
 
+                    Image oldFlg = FLAGPicList[j].Image;
                     FLAGPicList[j].Image = bmFlg;
+                    if (oldFlg != null) oldFlg.Dispose();
                 }
 
                 Bitmap bmCheck = new Bitmap(picCheckOn.Width, picCheckOn.Height);
@@ -603,7 +609,9 @@ namespace RalleRia
                         cd.DrawRoundFillRectangle();
                     }
                 }
+                Image oldCheck = picCheckOn.Image;
                 picCheckOn.Image = bmCheck;
+                if (oldCheck != null) oldCheck.Dispose();
             }
         }
 
