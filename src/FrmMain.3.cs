@@ -271,6 +271,7 @@ namespace RalleRia
                                      || Convert.ToInt32(
                                     ((InputBoxEx)(controls[0])).Data2.strPeriod2, 16) == (int)DisplayPeriodNum.PeriodAndWait)
                             {
+                                str = "";
                                 if (Convert.ToInt32(
                                     ((InputBoxEx)(controls[0])).Data2.strPerJoin, 16) != (int)DisplayPerJoinNum.PeopleNotJoin)
                                 {
