@@ -421,7 +421,7 @@ namespace RalleRia
                     break;
                 //O_MLT 全体
                 case (int)Kind.O_MLT_ALL:
-                    for (int i = 0; i < Common.NEWMULTI_NUM; i++)
+                    for (int i = 0; i < Common.OLDMULTI_NUM; i++)
                     {
                         MainWindow.m_CommonData.oldMultiData[i].AndOr = 1;                    //AndOr
                         for (int j2 = 0; j2 < Common.IN_NUM; j2++)

@@ -737,10 +737,8 @@ namespace RalleRia
                         m_CommonData.newMultiData[no].FLAG_Data[i].onoff = 0;
                     }
                 }
-                // This loop indexes oldMultiData using the new-table count NEWMULTI_NUM, so
-                // oldMultiData must hold at least that many entries. Old tables have only a check
-                // field and no onoff field to reset.
-                for (Int32 no = 0; no < Common.NEWMULTI_NUM; no++)
+                // Old tables have only a check field and no onoff field to reset.
+                for (Int32 no = 0; no < Common.OLDMULTI_NUM; no++)
                 {
                     m_CommonData.oldMultiData[no].AndOr = 1;
                     for (Int32 i = 0; i < Common.IN_NUM; i++)

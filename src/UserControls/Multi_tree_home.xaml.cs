@@ -183,9 +183,9 @@ namespace RalleRia.UserControls
 				}
 			} else if (tag == 9001) {
 				MainWindow.MultiTree_Collor_Reset_Old();
-				// The O group is reset across NEWMULTI_NUM entries, and only the check values are
+				// The O group is reset across OLDMULTI_NUM entries, and only the check values are
 				// cleared; onoff values are kept.
-				for (int i = 0; i < Common.NEWMULTI_NUM; i++) {
+				for (int i = 0; i < Common.OLDMULTI_NUM; i++) {
 					MainWindow.m_CommonData.oldMultiData[i].AndOr = 1;
 
 					for (int j = 0; j < Common.IN_NUM; j++) {
