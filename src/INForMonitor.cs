@@ -160,6 +160,7 @@ namespace RalleRia
             {
                 return;
             }
+            Bitmap oldCanvas = canvas;
             canvas = new Bitmap(this.Width, this.Height);
             using (var g = Graphics.FromImage(canvas))
             {
@@ -174,6 +175,10 @@ namespace RalleRia
             }
             canvas.MakeTransparent();
             picMain_In.Image = canvas;
+            if (oldCanvas != null)
+            {
+                oldCanvas.Dispose();
+            }
         }
 
         public void CheckAll()
