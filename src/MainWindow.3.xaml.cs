@@ -702,6 +702,7 @@ namespace RalleRia
 					Err_Message_Disp(rtnData);
 					return bRet;
 				}
+				bRet = true;
 
 			}
 			return bRet;
