@@ -1167,7 +1167,13 @@ namespace RalleRia
 
                             dataCnt++;
 
-                            if (dataCnt >= Common.NEWMULTI_NUM)
+                            if (dataCnt >= Common.OLDMULTI_NUM)
+                            {
+                                counter = 3;
+                                break;
+                            }
+
+                            if ((dataCnt >= Common.OLDMULTI_NUM_MIN) && (m_CommonData.addFLAG == false))
                             {
                                 counter = 3;
                                 break;
@@ -1215,7 +1221,7 @@ namespace RalleRia
                             counter = 0;
                         }
 
-                    } while (dataCnt < Common.NEWMULTI_NUM);   // プログラムデータの数分まわす
+                    } while ((dataCnt < Common.OLDMULTI_NUM) && ((dataCnt < Common.OLDMULTI_NUM_MIN) || (m_CommonData.addFLAG == true)));   // プログラムデータの数分まわす
 
                 }
 
