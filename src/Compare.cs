@@ -376,11 +376,11 @@ namespace RalleRia
             return m;
         }
         /// <summary>
-        /// Also consumes NEWMULTI_NUM comments, with the same 16-entry limit for types 2 and 4.
+        /// Also consumes OLDMULTI_NUM comments, with the same 16-entry limit for types 2 and 4.
         /// </summary>
         public int OldBitcompeare(int m)
         {
-            for (int Oldcnt = 0; Oldcnt < Common.NEWMULTI_NUM; Oldcnt++)
+            for (int Oldcnt = 0; Oldcnt < Common.OLDMULTI_NUM; Oldcnt++)
             {
                 if (Common.g_ControllerType == 2 || Common.g_ControllerType == 4)
                 {

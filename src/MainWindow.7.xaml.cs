@@ -697,7 +697,7 @@ namespace RalleRia
                 {
                     undo_Redo_Data_Check.multiselectmemoEdit(i, m_CommonData.signalNewMulti[i].strMemo);
                 }
-                for (int i = 0; i < Common.NEWMULTI_NUM; i++)
+                for (int i = 0; i < Common.OLDMULTI_NUM; i++)
                 {
                     undo_Redo_Data_Check.old_multiselectmemoEdit(i, m_CommonData.signalOldMulti[i].strMemo);
                 }
