@@ -36,7 +36,7 @@ namespace RalleRia
                 }
 
                 // An empty version string gives false. A non-numeric one makes int.Parse throw,
-                // which the catch below swallows, so nothing is loaded.
+                // which the catch below reports, so nothing is loaded.
                 bAbove420File = FileVersionCheck();
 
                 //2017.11.02 追加
@@ -423,9 +423,11 @@ namespace RalleRia
 
             catch (Exception ex)
             {
-                // Exceptions are only written to the console. The user sees no error message and
-                // the status bar is not updated.
+                // Exceptions are written to the console and reported to the user, and the status
+                // bar shows the load failure.
                 System.Console.WriteLine(ex.Message);
+                MassageBox_Ex_Window(0, 2, (string)this.FindResource("03543"));
+                m_CommonData.StatusBarMsg = (string)this.FindResource("03543");
             }
             finally
             {
