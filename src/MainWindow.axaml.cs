@@ -154,46 +154,45 @@ namespace RalleRia
                 clsErrorData.arrRslt_TIME.Add(Common.Err_HardTimerT1);
             }
 
-            // Only the controller-side value is truncated to one decimal place; the project value
-            // is compared as parsed, since multiplying by 10 and dividing by 10 gives it back
-            // unchanged apart from rounding. For example, a controller value of 1.25 becomes 1.2,
-            // so it matches a project value of 1.2 and not 1.25.
-            if (Math.Truncate(dbCtHardTimerT2 * 10) / 10 != dbHardTimerT2 * 10 / 10)
+            // Both the controller-side and the project-side values are truncated to one decimal
+            // place before they are compared. For example, a controller value of 1.25 becomes 1.2,
+            // so it matches a project value of 1.2.
+            if (Math.Truncate(dbCtHardTimerT2 * 10) / 10 != Math.Truncate(dbHardTimerT2 * 10) / 10)
             {
                 clsErrorData.arrRslt_TIME.Add(Common.Err_HardTimerT2);
             }
 
-            if (Math.Truncate(dbCtRunInitialTimer * 10) / 10 != dbRunInitialTimer * 10 / 10)
+            if (Math.Truncate(dbCtRunInitialTimer * 10) / 10 != Math.Truncate(dbRunInitialTimer * 10) / 10)
             {
                 clsErrorData.arrRslt_TIME.Add(Common.Err_RunInitialTimer);
             }
 
-            if (Math.Truncate(dbCtFreq1_2 * 10) / 10 != dbFreq1_2 * 10 / 10)
+            if (Math.Truncate(dbCtFreq1_2 * 10) / 10 != Math.Truncate(dbFreq1_2 * 10) / 10)
             {
                 clsErrorData.arrRslt_TIME.Add(Common.Err_ONOFFroop1_2);
             }
 
-            if (Math.Truncate(dbCtFreq1_1 * 10) / 10 != dbFreq1_1 * 10 / 10)
+            if (Math.Truncate(dbCtFreq1_1 * 10) / 10 != Math.Truncate(dbFreq1_1 * 10) / 10)
             {
                 clsErrorData.arrRslt_TIME.Add(Common.Err_ONOFFroop1_1);
             }
 
-            if (Math.Truncate(dbCtFreq2_2 * 10) / 10 != dbFreq2_2 * 10 / 10)
+            if (Math.Truncate(dbCtFreq2_2 * 10) / 10 != Math.Truncate(dbFreq2_2 * 10) / 10)
             {
                 clsErrorData.arrRslt_TIME.Add(Common.Err_ONOFFroop2_2);
             }
 
-            if (Math.Truncate(dbCtFreq2_1 * 10) / 10 != dbFreq2_1 * 10 / 10)
+            if (Math.Truncate(dbCtFreq2_1 * 10) / 10 != Math.Truncate(dbFreq2_1 * 10) / 10)
             {
                 clsErrorData.arrRslt_TIME.Add(Common.Err_ONOFFroop2_1);
             }
 
-            if (Math.Truncate(dbCtFreq3_2 * 10) / 10 != dbFreq3_2 * 10 / 10)
+            if (Math.Truncate(dbCtFreq3_2 * 10) / 10 != Math.Truncate(dbFreq3_2 * 10) / 10)
             {
                 clsErrorData.arrRslt_TIME.Add(Common.Err_ONOFFroop3_2);
             }
 
-            if (Math.Truncate(dbCtFreq3_1 * 10) / 10 != dbFreq3_1 * 10 / 10)
+            if (Math.Truncate(dbCtFreq3_1 * 10) / 10 != Math.Truncate(dbFreq3_1 * 10) / 10)
             {
                 clsErrorData.arrRslt_TIME.Add(Common.Err_ONOFFroop3_1);
             }
