@@ -616,7 +616,7 @@ namespace RalleRia
                     for (int i = 0; i <= 999; i++)
                     {
                         // Common.handole_moniter stays true for the whole retry loop and is
-                        // cleared on both exit paths.
+                        // cleared on every exit path.
                         Common.handole_moniter = true;
                         if (!Common.ctrlUsbDevice.StartSend_USB_MINI(strSendComm, Common.D_SEND_LENGTH, out strRecive))
                         {
@@ -656,10 +656,15 @@ namespace RalleRia
                                 isLoop = false;
                             }
                         }
-                        // On attempt 999 the loop stops even if the last reply failed the checks,
-                        // and parsing goes on with that reply.
+                        // On attempt 999 the loop stops, and a last reply that still failed the
+                        // checks ends the read with false.
                         if (i == 999 || isLoop)
                         {
+                            if (!isLoop)
+                            {
+                                Common.handole_moniter = false;
+                                return bRet;
+                            }
                             break;
                         }
                         else
