@@ -7,7 +7,7 @@ namespace RalleRia
 		static Multi_Select_List()
 		{
 			// 依存関係の登録など、この型の静的な初期化は、この静的コンストラクター内で実行する必要があります。
-			ItemNoProperty = DependencyProperty.Register("ItemNum", typeof(int), typeof(Pen));
+			ItemNoProperty = DependencyProperty.Register("ItemNum", typeof(int), typeof(Multi_Select_List));
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(Multi_Select_List),
 			    new FrameworkPropertyMetadata(typeof(Multi_Select_List)));
 		}
