@@ -186,6 +186,7 @@ namespace RalleRia
 
             // Each call draws a new bitmap the size of the whole control, which replaces pic_Bit's
             // image.
+            Bitmap oldCanvas = canvas;
             canvas = new Bitmap(this.Width, this.Height);
 
             using (Graphics g = Graphics.FromImage(canvas))
@@ -205,6 +206,7 @@ namespace RalleRia
             canvas.MakeTransparent();//canvasの背景色を透明にする
 
             pic_Bit.Image = canvas;//pic_Bitに、canvasを表示する
+            oldCanvas?.Dispose();
         }
 
         private void pic_Bit_MouseClick(object sender, MouseEventArgs e)
