@@ -97,6 +97,13 @@ namespace RalleRia
 
             if (obj.Tag != null)
             {
+                // 整数の欄で数値にならない値(空白・ドロップ・桁あふれ)は、入力前の値を入れる
+                if (!"34567891011".Contains(obj.Tag.ToString()) && !int.TryParse(obj.Text, out int int_val))
+                {
+                    obj.Text = str;
+                    return;
+                }
+
                 switch (obj.Tag.ToString())
                 {
                     // タイマー１：ハードT
@@ -466,8 +473,7 @@ namespace RalleRia
                     // IPアドレス１
                     case "12":
 
-                        // Only digits reach this box through PreviewTextInput and paste is
-                        // blocked, so the text is a run of digits. The same octet range D_MIN_MyIP
+                        // Text that is not a number was put back above. The same octet range D_MIN_MyIP
                         // to D_MAX_MyIP is used for address, mask and gateway.
                         if ( (Convert.ToInt32(obj.Text) < Common.D_MIN_MyIP) || (Convert.ToInt32(obj.Text) > Common.D_MAX_MyIP))
                         {
