@@ -353,6 +353,7 @@ namespace RalleRia
                     m_CommonData.StatusBarMsg = this.FindResource("03007").ToString();
                 }));
                 Mouse.OverrideCursor = null;
+                FineUSB_Pro();
                 return;
             }
             // A mismatch only needs the user's confirmation in safety mode. Otherwise the monitor
