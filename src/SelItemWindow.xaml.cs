@@ -146,8 +146,10 @@ namespace RalleRia
             // These codes mean ON/OFF does not apply, so ON is shown by default. "01"/"FF00" mean
             // ON and "02"/"FF01" mean OFF. Any other code leaves both buttons unchecked.
             if(selitem.onoff == "00" || selitem.onoff == "FE00" || selitem.onoff == "FE01" || selitem.onoff == "0000") {
+                string keepOnoff = selitem.onoff;
                 rdoON.IsChecked = true;
                 rdoOFF.IsChecked = false;
+                selitem.onoff = keepOnoff;
             }
             else if(selitem.onoff == "01" || selitem.onoff == "FF00") {
                 rdoON.IsChecked = true;
@@ -210,7 +212,8 @@ namespace RalleRia
 
         /// <summary>
         /// Checking a radio button writes the code at once: ON is "01", OFF is "02". Setting
-        /// IsChecked in the constructor also runs this and overwrites the incoming code.
+        /// IsChecked in the constructor also runs this; the constructor then puts back a code that
+        /// ON/OFF does not apply to.
         /// </summary>
         private void rdo_Checked(object sender, RoutedEventArgs e)
         {
