@@ -438,19 +438,19 @@ namespace SiOXProgrammer.Forms
 
                 // Each time is sent as tenths in 4 hex digits. For example, 1.5 becomes 15, which
                 // gives "0WT0000F\r\n". A value with more than one decimal place, such as 1.25
-                // (12.5), makes int.Parse throw, and the exception ends the load. A value above
+                // (12.5), is rounded to a whole number of tenths. A value above
                 // 6553.5 gives more than 4 digits, because PadLeft does not truncate.
-                m_0WTdata.Add("0WT0" + (int.Parse((temp_1 * 10).ToString())).ToString("X").PadLeft(4, '0') + "\r\n");
-                m_0WTdata.Add("0WT1" + (int.Parse((temp_2 * 10).ToString())).ToString("X").PadLeft(4, '0') + "\r\n");
+                m_0WTdata.Add("0WT0" + ((int)Math.Round(temp_1 * 10)).ToString("X").PadLeft(4, '0') + "\r\n");
+                m_0WTdata.Add("0WT1" + ((int)Math.Round(temp_2 * 10)).ToString("X").PadLeft(4, '0') + "\r\n");
                 // WT4 carries the sum of the two loop-1 times, while WT5 carries only
                 // txtONOFFroop1_1. WT6/WT7 and WT8/WT9 follow the same pairing for loops 2 and 3.
-                m_0WTdata.Add("0WT4" + (int.Parse((temp_5 * 10).ToString()) + int.Parse((temp_4 * 10).ToString())).ToString("X").PadLeft(4, '0') + "\r\n");
-                m_0WTdata.Add("0WT5" + (int.Parse((temp_5 * 10).ToString())).ToString("X").PadLeft(4, '0') + "\r\n");
-                m_0WTdata.Add("0WT6" + (int.Parse((temp_7 * 10).ToString()) + int.Parse((temp_6 * 10).ToString())).ToString("X").PadLeft(4, '0') + "\r\n");
-                m_0WTdata.Add("0WT7" + (int.Parse((temp_7 * 10).ToString())).ToString("X").PadLeft(4, '0') + "\r\n");
-                m_0WTdata.Add("0WT8" + (int.Parse((temp_9 * 10).ToString()) + int.Parse((temp_8 * 10).ToString())).ToString("X").PadLeft(4, '0') + "\r\n");
-                m_0WTdata.Add("0WT9" + (int.Parse((temp_9 * 10).ToString())).ToString("X").PadLeft(4, '0') + "\r\n");
-                m_0WTdata.Add("0WTA" + (int.Parse((temp_3 * 10).ToString())).ToString("X").PadLeft(4, '0') + "\r\n");
+                m_0WTdata.Add("0WT4" + ((int)Math.Round(temp_5 * 10) + (int)Math.Round(temp_4 * 10)).ToString("X").PadLeft(4, '0') + "\r\n");
+                m_0WTdata.Add("0WT5" + ((int)Math.Round(temp_5 * 10)).ToString("X").PadLeft(4, '0') + "\r\n");
+                m_0WTdata.Add("0WT6" + ((int)Math.Round(temp_7 * 10) + (int)Math.Round(temp_6 * 10)).ToString("X").PadLeft(4, '0') + "\r\n");
+                m_0WTdata.Add("0WT7" + ((int)Math.Round(temp_7 * 10)).ToString("X").PadLeft(4, '0') + "\r\n");
+                m_0WTdata.Add("0WT8" + ((int)Math.Round(temp_9 * 10) + (int)Math.Round(temp_8 * 10)).ToString("X").PadLeft(4, '0') + "\r\n");
+                m_0WTdata.Add("0WT9" + ((int)Math.Round(temp_9 * 10)).ToString("X").PadLeft(4, '0') + "\r\n");
+                m_0WTdata.Add("0WTA" + ((int)Math.Round(temp_3 * 10)).ToString("X").PadLeft(4, '0') + "\r\n");
 
                 // Reads indices 0-8, so the nine entries above must be the first nine items in
                 // m_0WTdata. Entries added earlier would be used in their place.
