@@ -435,6 +435,11 @@ namespace RalleRia
             }
             else
             {
+                //パルスとレベル出力はデータが固定なのでは書き換えなし
+                if ((ItemType == 2 || ItemType == 3) && IsFixedBlink(index))
+                {
+                    return;
+                }
                 //前回はIf文で判定するが何らかの原因でIf文が初回これない場合があるので冗長だが変更してか書き込む
                 //集合DI/DO用の出力がらみの点滅データが一桁目しかないデータが書き込まれる現象が発生している為、桁数がおかしい場合は０.１か１０に設定するように変更
                 switch (ItemType)
@@ -459,6 +464,20 @@ namespace RalleRia
         private void numTextBox_GotFocus(object sender, RoutedEventArgs e)
         {
             m_spare = ContentLabel;
+        }
+
+        private bool IsFixedBlink(int index)
+        {
+            string data;
+            if (index < Common.OUT_NUM)
+            {
+                data = ItemType == 2 ? MainWindow.m_CommonData.programData_OUT[index].strPeriod2 : MainWindow.m_CommonData.programData_OUT[index].strPeriod4;
+            }
+            else
+            {
+                data = ItemType == 2 ? MainWindow.m_CommonData.programData_FLAG[index - Common.OUT_NUM].strPeriod2 : MainWindow.m_CommonData.programData_FLAG[index - Common.OUT_NUM].strPeriod4;
+            }
+            return data == "FE00" || data == "FE01";
         }
 
 
