@@ -263,7 +263,7 @@ namespace RalleRia.UserControls
 
         private void ForceOutput_Lump_Unchecked(object sender, RoutedEventArgs e)
         {
-            if (Forms.MonitorWindow.m_MonitorData.RUNMonitorIO.IO_State == false)
+            if (MonitorWin != null && Forms.MonitorWindow.m_MonitorData != null && Forms.MonitorWindow.m_MonitorData.RUNMonitorIO.IO_State == false)
             {
                 if (Type == IO_Type.Out)
                 {
