@@ -116,7 +116,6 @@ namespace RalleRia.UserControls
             UC_MonitorPalette palette = new UC_MonitorPalette();
             palette.MonitorPaletteWin = _MonitorPaletteWin;
             palette.IO_name = name;
-            ((MonitorPaletteIONameData)palette.IO_Name_Text.DataContext).IO_name = name;
             palette.IO_Lump_CheckBox.DataContext = IO_Lump.DataContext;
             _MonitorPaletteWin.MonitorPalette_ListBox.Items.Add(palette);
             Forms.MonitorPaletteWindow.IOList.Add(name);

@@ -22,6 +22,7 @@ namespace RalleRia.UserControls
             set
             {
                 _IO_name = value;
+                this.IO_Name_Text.DataContext = new MonitorPaletteIONameData(value);
                 OnPropertyChanged("IO_name");
             }
         }
