@@ -287,6 +287,7 @@ namespace RalleRia
 
             // A bitmap the size of the whole control is drawn afresh on each call, so the
             // Rectangles coordinates are control coordinates.
+            Bitmap oldCanvas = canvas;
             canvas = new Bitmap(this.Width, this.Height);
 
             using (Graphics g = Graphics.FromImage(canvas))
@@ -310,6 +311,7 @@ namespace RalleRia
 
             //反映する
             picMain_Out.Image = canvas;
+            oldCanvas?.Dispose();
         }
 
         /// <summary>
