@@ -18,7 +18,7 @@ namespace RalleRia
 
 {
     /// <summary>
-    /// Interaction logic for MainWindow.xml
+    /// Interaction logic for MainWindow.xaml
     /// </summary>
     public partial class MainWindow : Window
     {
