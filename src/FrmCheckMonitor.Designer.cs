@@ -14,7 +14,7 @@ namespace RalleRia
 		private System.Windows.Forms.Label lbl_IN;
 		private System.Windows.Forms.Label lbl_FLG;
 		private System.Windows.Forms.PictureBox lineOUT;
-		private UserControl1 pnlMonitor;
+		private ScrollPanel pnlMonitor;
 		private System.Windows.Forms.PictureBox lineFLG;
 		private System.Windows.Forms.Label lblNo16;
 		private System.Windows.Forms.Label lblNo15;
@@ -761,7 +761,7 @@ namespace RalleRia
             this.picMain_Flg3 = new System.Windows.Forms.PictureBox();
             this.picMain_Flg2 = new System.Windows.Forms.PictureBox();
             this.picMain_Flg1 = new System.Windows.Forms.PictureBox();
-            this.pnlMonitor = new RalleRia.UserControl1();
+            this.pnlMonitor = new RalleRia.ScrollPanel();
             ((System.ComponentModel.ISupportInitialize)(this.lineFLG)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lineOUT)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picCheckOn01)).BeginInit();

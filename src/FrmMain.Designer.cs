@@ -112,7 +112,7 @@ namespace RalleRia
             this.picTopRound = new RalleRia.RoundGroupBox();
             this.pnlAll = new System.Windows.Forms.Panel();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.pnlUserProgram1 = new RalleRia.UserControl1();
+            this.pnlUserProgram1 = new RalleRia.ScrollPanel();
             this.GrpExample = new RalleRia.RoundGroupBox();
             this.lblEx_Status3 = new System.Windows.Forms.Label();
             this.lblEx_Status4 = new System.Windows.Forms.Label();
@@ -131,7 +131,7 @@ namespace RalleRia
             this.lblEx_Dur2_2 = new System.Windows.Forms.Label();
             this.lblEx_Status1 = new System.Windows.Forms.Label();
             this.lblEx_Dur2_1 = new System.Windows.Forms.Label();
-            this.pnlUserProgram2 = new RalleRia.UserControl1();
+            this.pnlUserProgram2 = new RalleRia.ScrollPanel();
             this.FLAGAddMenu = new System.Windows.Forms.StatusStrip();
             this.pnlCondtion = new System.Windows.Forms.Panel();
             this.lblDur2_2 = new System.Windows.Forms.Label();

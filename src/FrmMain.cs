@@ -381,7 +381,7 @@ namespace RalleRia
         private ToolStripMenuItem ToolStripMenuItem_Print;
         private ToolStripMenuItem ToolStripItem_Paste;
         private ToolStripMenuItem ToolStripMenuItem_Cut;
-        private UserControl1 pnlUserProgram1;
+        private ScrollPanel pnlUserProgram1;
         private Label lblInitTime;
         private Label lblFlashMaxTime;
         private Label lblHardTime;
@@ -389,7 +389,7 @@ namespace RalleRia
         private PictureBox picFlash;
         private PictureBox picInit;
         private SplitContainer splitContainer1;
-        private UserControl1 pnlUserProgram2;
+        private ScrollPanel pnlUserProgram2;
         private Label lbl_FLGMEMO;
         private Label lblMemoFlg;
         private Label lblFlg;

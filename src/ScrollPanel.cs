@@ -6,7 +6,7 @@ namespace RalleRia
     /// <summary>
     /// スクロールするパネル。AutoScrollControlIntoView が false なら、子がフォーカスを得ても位置を動かさない
     /// </summary>
-    public class UserControl1 : UserControl
+    public class ScrollPanel : UserControl
     {
         public bool AutoScrollControlIntoView { get; set; } = true;
 
