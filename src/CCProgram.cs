@@ -460,7 +460,7 @@ namespace RalleRia {
                     {
                         double dTime = 0;
                         if(Ex_France.TryParseFloat(MainWindow.m_CommonData.programData_OUT[index].strPeriodTime1_Disp, out double result_Double)) {
-                            dTime = (double)result_Double;
+                            dTime = result_Double;
                             Console.WriteLine("TryParseFloat : " + result_Double);
                         }
                         // The time is stored in tenths, written as four hex digits. For example,
@@ -474,7 +474,7 @@ namespace RalleRia {
                         double dTime = 0;
                         if (Ex_France.TryParseFloat(MainWindow.m_CommonData.programData_FLAG[index].strPeriodTime1_Disp, out double result_Double))
                         {
-                            dTime = (double)result_Double;
+                            dTime = result_Double;
                             Console.WriteLine("TryParseFloat : " + result_Double);
                         }
                         onoff = Convert.ToInt32(dTime * 10).ToString("X4");
@@ -485,7 +485,7 @@ namespace RalleRia {
                         double dTime = 0;
                         if (Ex_France.TryParseFloat(MainWindow.m_CommonData.programData_OUT[index].strPeriodTime2_Disp, out double result_Double))
                         {
-                            dTime = (double)result_Double;
+                            dTime = result_Double;
                             Console.WriteLine("TryParseFloat : " + result_Double);
                         }
                         onoff = Convert.ToInt32(dTime * 10).ToString("X4");
@@ -495,7 +495,7 @@ namespace RalleRia {
                         double dTime = 0;
                         if (Ex_France.TryParseFloat(MainWindow.m_CommonData.programData_FLAG[index].strPeriodTime2_Disp, out double result_Double))
                         {
-                            dTime = (double)result_Double;
+                            dTime = result_Double;
                             Console.WriteLine("TryParseFloat : " + result_Double);
                         }
                         onoff = Convert.ToInt32(dTime * 10).ToString("X4");
@@ -522,7 +522,7 @@ namespace RalleRia {
                     double dTime = 0;
                     if (Ex_France.TryParseFloat(MainWindow.m_CommonData.programData_OUT[index].strWaitTime_Disp, out double result_Double))
                     {
-                        dTime = (double)result_Double;
+                        dTime = result_Double;
                         System.Console.WriteLine("TryParseFloat : " + result_Double);
                     }
                     // This cast truncates where the Convert.ToInt32 calls above round, so a value
@@ -539,7 +539,7 @@ namespace RalleRia {
                     //再Select時TextBox内の現在の値(中央)か初期値(左)かをみて値を更新しないとおかしな値になる
                     double dTime = 0;
                     if (Ex_France.TryParseFloat(MainWindow.m_CommonData.programData_FLAG[index].strWaitTime_Disp, out double result_Double)) {
-                        dTime = (double)result_Double;
+                        dTime = result_Double;
                         System.Console.WriteLine("TryParseFloat : " + result_Double);
                     }
                     MainWindow.m_CommonData.programData_FLAG[index].strWaitTime = ((int)(dTime * 10)).ToString("X4");
@@ -792,7 +792,7 @@ namespace RalleRia {
             double dTime = 0;
             if (Ex_France.TryParseFloat(parameter.ToString(), out double result_Double))
             {
-                dTime = (double)result_Double;
+                dTime = result_Double;
                 System.Console.WriteLine("TryParseFloat : " + result_Double);
             }
 

@@ -679,7 +679,7 @@ namespace RalleRia
 
                         // With no separator, the value is reformatted with one decimal, so "5"
                         // becomes "5.0". If parsing failed, tmp stays 0 and the result is "0.0".
-                        obj.Text = ((double)(tmp)).ToString("F1");
+                        obj.Text = tmp.ToString("F1");
                     }
                 }
 
