@@ -39,21 +39,21 @@ namespace SiOXProgrammer.Forms
             ContentRendered += Window_ContentRendered;
             Closed += Window_Closed;
 
-            w = new DockPanel();
-            a = new Grid();
-            a.ColumnDefinitions.Add(new ColumnDefinition());
-            a.ColumnDefinitions.Add(new ColumnDefinition());
+            RootPanel = new DockPanel();
+            ListGrid = new Grid();
+            ListGrid.ColumnDefinitions.Add(new ColumnDefinition());
+            ListGrid.ColumnDefinitions.Add(new ColumnDefinition());
 
             SimOutPanel = new ListBox();
             Grid.SetColumn(SimOutPanel, 0);
-            a.Children.Add(SimOutPanel);
+            ListGrid.Children.Add(SimOutPanel);
 
             SimFlagListBox = new ListBox();
             Grid.SetColumn(SimFlagListBox, 1);
-            a.Children.Add(SimFlagListBox);
+            ListGrid.Children.Add(SimFlagListBox);
 
-            w.Children.Add(a);
-            Content = w;
+            RootPanel.Children.Add(ListGrid);
+            Content = RootPanel;
         }
 
         /// <summary>

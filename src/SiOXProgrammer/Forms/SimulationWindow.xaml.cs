@@ -197,8 +197,8 @@ namespace SiOXProgrammer.Forms
 
         #region 画面要素
 
-        internal DockPanel w;
-        internal Grid a;
+        internal DockPanel RootPanel;
+        internal Grid ListGrid;
         internal ListBox SimOutPanel;
         internal ListBox SimFlagListBox;
 
