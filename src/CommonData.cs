@@ -3275,7 +3275,7 @@ namespace RalleRia
             public void Execute(object parameter)
             {
                 // The command parameter is passed on as the sender, with null event arguments.
-                MainWindow.m_CommonData._main.MenuItem_Click_1(parameter, null);
+                MainWindow.m_CommonData._main.SaveAs_Click(parameter, null);
             }
         }
         //コマンドのクラス本体
@@ -3323,7 +3323,7 @@ namespace RalleRia
 
             public void Execute(object parameter)
             {
-                MainWindow.m_CommonData._main.MenuItem_Click_2(null, null);
+                MainWindow.m_CommonData._main.Reset_Click(null, null);
             }
         }
         //コマンドのクラス本体
@@ -3337,7 +3337,7 @@ namespace RalleRia
 
             public void Execute(object parameter)
             {
-                MainWindow.m_CommonData._main.MenuItem_Click(null, null);
+                MainWindow.m_CommonData._main.FileOpen_Click(null, null);
             }
         }
         //コマンドのクラス本体
@@ -3351,7 +3351,7 @@ namespace RalleRia
 
             public void Execute(object parameter)
             {
-                MainWindow.m_CommonData._main.MenuItem_Click_5(null, null);
+                MainWindow.m_CommonData._main.Print_Click(null, null);
             }
         }
         //コマンドのクラス本体
@@ -3365,7 +3365,7 @@ namespace RalleRia
 
             public void Execute(object parameter)
             {
-                MainWindow.m_CommonData._main.MenuItem_Click_3(null, null);
+                MainWindow.m_CommonData._main.Search_Click(null, null);
             }
         }
         //コマンドのクラス本体
@@ -3379,7 +3379,7 @@ namespace RalleRia
 
             public void Execute(object parameter)
             {
-                MainWindow.m_CommonData._main.MenuItem_Click_4(null, null);
+                MainWindow.m_CommonData._main.Replace_Click(null, null);
             }
         }
         //コマンドのクラス本体

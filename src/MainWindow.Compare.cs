@@ -13,7 +13,7 @@ namespace RalleRia
 	{
 #region TreeView操作（コメントダイアログ)
 
-		private void Button_Click_1(object sender, RoutedEventArgs e)
+		private void Compare_Click(object sender, RoutedEventArgs e)
 		{
 			ralleria.Focus();		// フォーカス
 			FormCompar dlg = new FormCompar();

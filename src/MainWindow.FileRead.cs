@@ -1081,7 +1081,7 @@ namespace RalleRia
         //  [ﾌｧｲﾙ]-[名前を付けて保存]ﾏｳｽｸﾘｯｸ
         //    
         // -----------------
-        public void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        public void SaveAs_Click(object sender, RoutedEventArgs e)
         {
             ralleria.Focus();
 

@@ -479,7 +479,7 @@ namespace RalleRia
         /// Reset menu handler. The shared selection dialog is relabelled as a reset dialog, and
         /// nothing is changed unless the user confirms with Strat set.
         /// </summary>
-        public void MenuItem_Click_2(object sender, RoutedEventArgs e)
+        public void Reset_Click(object sender, RoutedEventArgs e)
         {
 
             Common._class.WinComu_btn1_Text = this.FindResource("Reset").ToString();
@@ -767,7 +767,7 @@ namespace RalleRia
         //**************************************
         // ファイルを開く
         //**************************************
-        public void MenuItem_Click(object sender, RoutedEventArgs e)
+        public void FileOpen_Click(object sender, RoutedEventArgs e)
         {
             // The reader is declared outside try so the finally block can close it even if reading
             // throws.

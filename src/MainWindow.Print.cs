@@ -12,7 +12,7 @@ namespace RalleRia
         //========================================================================
         // 印刷 メニュー
         //========================================================================
-        public void MenuItem_Click_5(object sender, RoutedEventArgs e)
+        public void Print_Click(object sender, RoutedEventArgs e)
         {
             // The selection dialog's button text is set to the printing label before the dialog
             // opens, so the dialog can be shared with other commands.

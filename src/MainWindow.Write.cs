@@ -44,7 +44,7 @@ namespace RalleRia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void MenuItem_Click6(object sender, RoutedEventArgs e)
+        private void Language_Click(object sender, RoutedEventArgs e)
         {
             MenuItem item = (MenuItem)sender;
 
@@ -234,17 +234,17 @@ namespace RalleRia
         /// Moves focus off the current input control before the write starts, likely so a pending
         /// edit is committed first.
         /// </summary>
-        private void Button_Click_3(object sender, RoutedEventArgs e)
+        private void Write_Click(object sender, RoutedEventArgs e)
         {
             ralleria.Focus();
-            Button_Click_3_w(sender, e);
+            Write_Start(sender, e);
         }
         /// <summary>
         /// 08 設定書き込み_Click
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Button_Click_3_w(object sender, RoutedEventArgs e)
+        private void Write_Start(object sender, RoutedEventArgs e)
         {
             // USB is prepared on the UI thread, where the window handle is available. Write_Pro
             // then runs on a separate task so the stop, write and poll waits do not freeze the

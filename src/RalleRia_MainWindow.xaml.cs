@@ -420,7 +420,7 @@ namespace RalleRia
             Mouse.OverrideCursor = null;
         }
 
-        public void MenuItem_Click_3(object sender, RoutedEventArgs e)
+        public void Search_Click(object sender, RoutedEventArgs e)
         {
             ralleria.Focus();
             // A single search form is reused, and its resources and labels are refreshed on each
@@ -436,9 +436,9 @@ namespace RalleRia
             formSearch.Owner = this;
             formSearch.Show();
         }
-        public void MenuItem_Click_4(object sender, RoutedEventArgs e)
+        public void Replace_Click(object sender, RoutedEventArgs e)
         {
-            // Unlike MenuItem_Click_3, this opens a new search form each time, starting on its
+            // Unlike Search_Click, this opens a new search form each time, starting on its
             // second tab.
             FormSearch SearchSub = new FormSearch();
             SearchSub.Resources = this.Resources;
