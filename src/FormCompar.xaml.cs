@@ -33,7 +33,7 @@ namespace RalleRia
         /// <summary>
         /// The first button in the StackPanel answers 1.
         /// </summary>
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void CompareWithController_Click(object sender, RoutedEventArgs e)
         {
             Result = 1;
             Close();
@@ -42,7 +42,7 @@ namespace RalleRia
         /// <summary>
         /// The second button answers 2.
         /// </summary>
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void CompareWithFile_Click(object sender, RoutedEventArgs e)
         {
             Result = 2;
             Close();

@@ -335,7 +335,7 @@ namespace RalleRia
         }
 
         // 検索ボタン押下
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void Search_Click(object sender, RoutedEventArgs e)
         {
             Search_Pro(Search_lst, S_C_Data.S_signalitem, viewItems_selitem_lst_Search, 0);
         }
@@ -363,7 +363,7 @@ namespace RalleRia
         }
 
         // 閉じるボタン押下
-        private void Button_Click_2(object sender, RoutedEventArgs e)
+        private void Close_Click(object sender, RoutedEventArgs e)
         {
             // This clears the highlights from the last search before closing, so the main window
             // is not left with red marks.
@@ -375,7 +375,7 @@ namespace RalleRia
 
         //*****************
 
-        private void Button_Click_5(object sender, RoutedEventArgs e)
+        private void ReplaceTargetSelect_Click(object sender, RoutedEventArgs e)
         {
             var button = (Button)sender;
 
@@ -393,7 +393,7 @@ namespace RalleRia
 
         //*****************
 
-        private void Button_Click_4(object sender, RoutedEventArgs e)
+        private void ReplaceWithSelect_Click(object sender, RoutedEventArgs e)
         {
             var button = (Button)sender;
 
@@ -408,13 +408,13 @@ namespace RalleRia
         }
 
         // 検索ボタン押下
-        private void Button_Click_6(object sender, RoutedEventArgs e)
+        private void ReplaceTabSearch_Click(object sender, RoutedEventArgs e)
         {
             Search_Pro(Chikann_lst, S_C_Data.CS_signalitem, viewItems_selitem_lst_Chikann, 1);
         }
 
         // 置き換えボタン押下
-        private void Button_Click_3(object sender, RoutedEventArgs e)
+        private void Replace_Click(object sender, RoutedEventArgs e)
         {
             Boolean Out_flag = false;
             List<int> list_out = new List<int>();

@@ -136,10 +136,10 @@ namespace RalleRia
             base.OnApplyTemplate();
 
             var upbtn = this.GetTemplateChild("upbtn") as RepeatButton;
-            upbtn.Click += RepeatButton_Click;
+            upbtn.Click += UpButton_Click;
 
             var downbtn = this.GetTemplateChild("downbtn") as RepeatButton;
-            downbtn.Click += RepeatButton_Click_1;
+            downbtn.Click += DownButton_Click;
 
             TextBox SiO_TextBox = this.GetTemplateChild("MyTextBox") as TextBox;
             SiO_TextBox.TextChanged += new TextChangedEventHandler(Txt_TextChanged);
@@ -204,7 +204,7 @@ namespace RalleRia
         private double MaxValue = 0;
         private double MinValue = 0;
 
-        private void RepeatButton_Click(object sender, RoutedEventArgs e)
+        private void UpButton_Click(object sender, RoutedEventArgs e)
         {
             var SiO_TextBox = this.GetTemplateChild("MyTextBox") as TextBox;
 
@@ -237,7 +237,7 @@ namespace RalleRia
                 Change_Valu(num1.ToString());
             }
         }
-        private void RepeatButton_Click_1(object sender, RoutedEventArgs e)
+        private void DownButton_Click(object sender, RoutedEventArgs e)
         {
             var SiO_TextBox = this.GetTemplateChild("MyTextBox") as TextBox;
             double num1 = 0;

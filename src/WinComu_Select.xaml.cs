@@ -177,9 +177,9 @@ namespace RalleRia
 
         /// <summary>
         /// Flips the flag on Common._class through its property, so PropertyChanged fires for it.
-        /// Button_Click_1 to _3 do the same for flags 2 to 4.
+        /// Memo_Click, Parameter_Click and Multi_Click do the same for flags 2 to 4.
         /// </summary>
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void Program_Click(object sender, RoutedEventArgs e)
         {
             if (Common._class.WinComu_cbox1_Check == false)
             {
@@ -192,7 +192,7 @@ namespace RalleRia
 
         }
 
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void Memo_Click(object sender, RoutedEventArgs e)
         {
             if (Common._class.WinComu_cbox2_Check== false)
             {
@@ -204,7 +204,7 @@ namespace RalleRia
             }
         }
 
-        private void Button_Click_2(object sender, RoutedEventArgs e)
+        private void Parameter_Click(object sender, RoutedEventArgs e)
         {
             if (Common._class.WinComu_cbox3_Check == false)
             {
@@ -216,7 +216,7 @@ namespace RalleRia
             }
         }
 
-        private void Button_Click_3(object sender, RoutedEventArgs e)
+        private void Multi_Click(object sender, RoutedEventArgs e)
         {
             if (Common._class.WinComu_cbox4_Check == false)
             {

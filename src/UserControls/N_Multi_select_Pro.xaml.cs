@@ -246,7 +246,7 @@ namespace RalleRia.UserControls
 			MainWindow.undo_redo_setting();
 		}
 
-		private void MenuItem_Click(object sender, RoutedEventArgs e)
+		private void OnOff_Click(object sender, RoutedEventArgs e)
 		{
 			// The item's data is reached through the menu's DataContext, which the context menu
 			// takes from the row it opened on.
@@ -264,7 +264,7 @@ namespace RalleRia.UserControls
 			MainWindow.undo_redo_setting();
 		}
 
-		private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+		private void Uncheck_Click(object sender, RoutedEventArgs e)
 		{
 			var item = e.Source as MenuItem;
 			var menu = item.Parent as ContextMenu;

@@ -306,7 +306,7 @@ namespace RalleRia.UserControls
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void MenuItem_Click(object sender, RoutedEventArgs e)
+		private void OnOff_Click(object sender, RoutedEventArgs e)
         {
             MenuItem Item = e.Source as MenuItem;
             CommonData.Multi_select Select = (CommonData.Multi_select)(Item.Parent as ContextMenu).DataContext;
@@ -327,7 +327,7 @@ namespace RalleRia.UserControls
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+		private void Uncheck_Click(object sender, RoutedEventArgs e)
         {
             MenuItem Item = e.Source as MenuItem;
             // The ContextMenu inherits the row's Multi_select as DataContext from the ListViewItem

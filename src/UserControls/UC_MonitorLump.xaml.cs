@@ -296,7 +296,7 @@ namespace RalleRia.UserControls
         /// The Open flags allow at most one debug window per multi index. This method only ever
         /// sets them to true.
         /// </summary>
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void ClickButton_Click(object sender, RoutedEventArgs e)
         {
             if (Type == IO_Type.OldMulti)
             {
