@@ -319,7 +319,7 @@ namespace RalleRia
 
         //*****************
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void SearchTargetSelect_Click(object sender, RoutedEventArgs e)
         {
             var button = (Button)sender;
 
