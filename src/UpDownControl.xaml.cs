@@ -385,61 +385,20 @@ namespace RalleRia
                 return;
             }
 
+            //パルスとレベル出力はデータが固定なのでは書き換えなし
+            if ((ItemType == 2 || ItemType == 3) && IsFixedBlink(index))
+            {
+                return;
+            }
+
             // On success Text is normalised: one decimal for times, none for counts. For example,
             // "2.46" becomes "2.5".
             if (ValueCheck(SiO_TextBox.Text, out Text))
             {
-                switch (ItemType)
-                {
-                    case 2://点滅ON
-                        if ( index < Common.OUT_NUM )
-                        {
-                            if (MainWindow.m_CommonData.programData_OUT[index].strPeriod2 == "FE00" || MainWindow.m_CommonData.programData_OUT[index].strPeriod2 == "FE01")
-                            {
-                                //パルスとレベル出力はデータが固定なのでは書き換えなし
-                                return;
-                            }
-                        }
-                        else
-                        {
-                            if (MainWindow.m_CommonData.programData_FLAG[index - Common.OUT_NUM].strPeriod2 == "FE00" || MainWindow.m_CommonData.programData_FLAG[index - Common.OUT_NUM].strPeriod2 == "FE01")
-                            {
-                                //パルスとレベル出力はデータが固定なのでは書き換えなし
-                                return;
-                            }
-                        }
-
-                        break;
-
-                    case 3://点滅OFF
-                        if (index < Common.OUT_NUM)
-                        {
-                            if (MainWindow.m_CommonData.programData_OUT[index].strPeriod4 == "FE00" || MainWindow.m_CommonData.programData_OUT[index].strPeriod4 == "FE01")
-                            {
-                                //パルスとレベル出力はデータが固定なのでは書き換えなし
-                                return;
-                            }
-                        }
-                        else
-                        {
-                            if (MainWindow.m_CommonData.programData_FLAG[index - Common.OUT_NUM].strPeriod4 == "FE00" || MainWindow.m_CommonData.programData_FLAG[index - Common.OUT_NUM].strPeriod4 == "FE01")
-                            {
-                                //パルスとレベル出力はデータが固定なのでは書き換えなし
-                                return;
-                            }
-                        }
-
-                        break;
-                }
                 Change_Valu(Text);
             }
             else
             {
-                //パルスとレベル出力はデータが固定なのでは書き換えなし
-                if ((ItemType == 2 || ItemType == 3) && IsFixedBlink(index))
-                {
-                    return;
-                }
                 //前回はIf文で判定するが何らかの原因でIf文が初回これない場合があるので冗長だが変更してか書き込む
                 //集合DI/DO用の出力がらみの点滅データが一桁目しかないデータが書き込まれる現象が発生している為、桁数がおかしい場合は０.１か１０に設定するように変更
                 switch (ItemType)
